@@ -10,6 +10,5 @@ static class ApplicationConfiguration
         // These settings must run before the first form is created.
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
-        Application.SetHighDpiMode(HighDpiMode.SystemAware);
     }
 }

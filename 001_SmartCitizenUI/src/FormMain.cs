@@ -84,6 +84,10 @@ namespace SmartCitizenUI
 
             // Đọc CSDL
             TGMTsqlite.GetInstance().LoadDatabase("db.sqlite3", "");
+            if (Program.enableDeleteFailedPerson)
+            {
+                SQL.PersonMgr.DeleteFailedPerson();
+            }
 
             if (!Directory.Exists(Program.saveDir))
             {

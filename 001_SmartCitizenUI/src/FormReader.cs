@@ -477,17 +477,17 @@ namespace SmartCitizenUI
           person.fullName = this.txt_name.Text;
           person.fullName_ascii = TGMTutil.RemoveVNaccent(this.txt_name.Text);
           if (this.txt_DateOfBirth.Text != "" && DateTime.TryParseExact(this.txt_DateOfBirth.Text, Dates.ddMMyyyy, (IFormatProvider) CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime _))
-            person.birthday = new DateTime?(DateTime.ParseExact(this.txt_DateOfBirth.Text, Dates.ddMMyyyy, (IFormatProvider) CultureInfo.InvariantCulture));
+            person.birthday = DateTime.ParseExact(this.txt_DateOfBirth.Text, Dates.ddMMyyyy, (IFormatProvider) CultureInfo.InvariantCulture);
           person.gender = this.rd_male.Checked ? "Nam" : "Nữ";
           person.address = this.txt_address.Text;
           if (this.txt_IssueDate.Text != "" && DateTime.TryParseExact(this.txt_IssueDate.Text, Dates.ddMMyyyy, (IFormatProvider) CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime _))
-            person.issueDate = new DateTime?(DateTime.ParseExact(this.txt_IssueDate.Text, Dates.ddMMyyyy, (IFormatProvider) CultureInfo.InvariantCulture));
+            person.issueDate = DateTime.ParseExact(this.txt_IssueDate.Text, Dates.ddMMyyyy, (IFormatProvider) CultureInfo.InvariantCulture);
           person.nation = this.txt_Nation.Text;
           person.nationality = this.txt_Nationality.Text;
           person.religion = this.txt_Religion.Text;
           person.character = this.txt_Character.Text;
           if (this.txt_ExpiredDate.Text != "" && DateTime.TryParseExact(this.txt_ExpiredDate.Text, Dates.ddMMyyyy, (IFormatProvider) CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime _))
-            person.expiredDate = new DateTime?(DateTime.ParseExact(this.txt_ExpiredDate.Text, Dates.ddMMyyyy, (IFormatProvider) CultureInfo.InvariantCulture));
+            person.expiredDate = DateTime.ParseExact(this.txt_ExpiredDate.Text, Dates.ddMMyyyy, (IFormatProvider) CultureInfo.InvariantCulture);
           person.hometown = this.txt_hometown.Text;
           person.fatherName = this.txt_FatherName.Text;
           person.motherName = this.txt_MotherName.Text;
@@ -501,7 +501,7 @@ namespace SmartCitizenUI
           }
           person.state = this.cb_status.SelectedIndex >= 0 ? this.cb_status.SelectedItem.ToString() : "";
           ++person.count;
-          appear1.timeCheckin = new DateTime?(DateTime.Now);
+          appear1.timeCheckin = DateTime.Now;
           if (this.picFront.Image != null)
           {
             Bitmap bitmap = TGMTimage.FastClone((Bitmap) this.picFront.Image);
@@ -534,7 +534,7 @@ namespace SmartCitizenUI
             string str4 = this.txt_cccd.Text + "\\appear\\" + this.txt_cccd.Text + "_" + DateTime.Now.ToString("yyyy-MM-dd.HH-mm-ss") + ".jpg";
             bitmap.Save(Program.saveDir + str4, ImageFormat.Jpeg);
             appear1.imageWebcam = str4;
-            appear1.percent = new int?(this.m_percent);
+            appear1.percent = this.m_percent;
           }
           appear1.note = this.txt_note.Text;
           appear1.Save();

@@ -239,8 +239,6 @@ namespace SmartCitizenUI
                     personGroup_id=@personGroup_id,
                     personGroup=@personGroup,
                     note=@note,
-                    experience=@experience,
-                    dateRegister=@dateRegister,
                     employeeType=@employeeType,
                     department=@department,
                     recruitmentResult=@recruitmentResult 

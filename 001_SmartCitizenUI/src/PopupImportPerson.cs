@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using SQLite;
 using System.Globalization;
 using WelsaTro;
 using TGMTcontrols;
@@ -27,9 +26,6 @@ namespace SmartCitizenUI
 
         private void PopupImportPerson_Load(object sender, EventArgs e)
         {
-            // EPPlus needs a license context before any ExcelPackage is used, so it is set when
-            // the form loads, before any import.
-            OfficeOpenXml.ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
         }
 
         private void btn_import_Click(object sender, EventArgs e)

@@ -1,0 +1,16 @@
+using WelsaTro;
+
+namespace SmartCitizenUI
+{
+    /// <summary>
+    /// The program's name and version.
+    /// </summary>
+    public partial class FormAbout : TGMTcontrols.BaseForm
+    {
+        public FormAbout()
+        {
+            InitializeComponent();
+            lbl_version.Text = "Phiên bản " + TGMTutil.GetVersion();
+        }
+    }
+}
