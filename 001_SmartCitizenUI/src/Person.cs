@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.SQLite;
 using WelsaTro;
-using static SmartCitizenUI.SQL.PersonGroupMgr;
 
 namespace SmartCitizenUI
 {
@@ -88,6 +87,8 @@ namespace SmartCitizenUI
         public string department { get; set; }
 
         public string recruitmentResult { get; set; }
+
+        public string avatar { get; set; }
 
         public Person()
         {

@@ -273,7 +273,7 @@ namespace EmployeeID
             this.btn_clear.Name = "btn_clear";
             this.btn_clear.Radius = 6;
             this.btn_clear.Size = new System.Drawing.Size(214, 69);
-            this.btn_clear.Stroke = false;
+            this.btn_clear.Stroke = 0;
             this.btn_clear.StrokeColor = System.Drawing.Color.Gray;
             this.btn_clear.TabIndex = 19;
             this.btn_clear.Text = "Nhập lại";

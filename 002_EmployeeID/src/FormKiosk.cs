@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using Newtonsoft.Json;
 using EmployeeID.SQL;
+using SmartCitizenUI;
 
 namespace EmployeeID
 {
@@ -165,19 +166,19 @@ namespace EmployeeID
         {
             switch (e.EventName)
             {
-                case EVENT_NAMES.EV_STATUS_READER: //Thay đổi trạng thái thiết bị
+                case EVENT_NAMES.CARD_READER: //Thay đổi trạng thái thiết bị
                     ProcessReaderEvent(e as StatusEventReaderArgs);
                     break;
-                case EVENT_NAMES.EV_STATUS_CARD: //Thay đổi trạng thái gắn thẻ trong thiết bị
+                case EVENT_NAMES.CARD_IN_PLATFORM: //Thay đổi trạng thái gắn thẻ trong thiết bị
                     ProcessCardEvent(e as StatusEventCardArgs);
                     break;
-                case EVENT_NAMES.EV_READ_CARD: //Sự kiện đọc dữ liệu thẻ
+                case EVENT_NAMES.READ_CARD: //Sự kiện đọc dữ liệu thẻ
                     ProcessReadEvent(e as StatusEventReadArgs);
                     break;
-                case EVENT_NAMES.EV_SCAN_CARD: //Sự kiện thực hiện quét thẻ
+                case EVENT_NAMES.SCAN_CODE_EVENTS: //Sự kiện thực hiện quét thẻ
                     ProcessScanEvent(e as ScanEventArgs);
                     break;
-                case EVENT_NAMES.EV_STATUS_CAMERA: //Lỗi camera
+                case EVENT_NAMES.CAMERA: //Lỗi camera
                     ProcessCameraEvent(e as StatusEventCameraArgs);
                     break;
             }
@@ -221,8 +222,8 @@ namespace EmployeeID
             }
 
             WriteLog($"----> [{DateTime.Now.ToString("HH:mm:ss")}] Device {ev.ReaderSerialNumber} change stated from: {ev.LastState} to: {ev.NewState}.");
-            lbReaderStatus.Text = ev.NewState == READER_STATUS.EV_DEVICE_ACTIVED ? ev.ReaderSerialNumber ?? "" : "Không có";
-            if (ev.NewState == READER_STATUS.EV_DEVICE_ACTIVED)
+            lbReaderStatus.Text = ev.NewState == READER_STATUS.ONLINE ? ev.ReaderSerialNumber ?? "" : "Không có";
+            if (ev.NewState == READER_STATUS.ONLINE)
             {
                 lbReaderStatus.ForeColor = Color.Blue;
                 
@@ -252,9 +253,9 @@ namespace EmployeeID
 
             WriteLog($"----> [{DateTime.Now.ToString("HH:mm:ss")}] Card in Device {ev.ReaderSerialNumber} change stated from: {ev.LastState} to: {ev.NewState}.");
             // Every state except EV_CARD_ABSENT counts as a card being present.
-            lbl_cardStatus.Text = ev.NewState == CARD_STATUS.EV_CARD_ABSENT ? "Không có" : "Có thẻ";
-            lbl_cardStatus.ForeColor = ev.NewState == CARD_STATUS.EV_CARD_ABSENT ? Color.Red : Color.Green;
-            if (ev.NewState == CARD_STATUS.EV_CARD_PRESENT)
+            lbl_cardStatus.Text = ev.NewState == CARD_STATUS.REMOVED ? "Không có" : "Có thẻ";
+            lbl_cardStatus.ForeColor = ev.NewState == CARD_STATUS.REMOVED ? Color.Red : Color.Green;
+            if (ev.NewState == CARD_STATUS.INSERTED)
             {
                 // The elapsed-time display runs only when the reader reads automatically on
                 // insert. It is stopped in OnReadCardFinish and ClearControl.
@@ -267,7 +268,7 @@ namespace EmployeeID
 
             // Removing the card wipes the shown data and disables Save, so a visit cannot be saved
             // after the card is pulled.
-            if (ev.NewState == CARD_STATUS.EV_CARD_ABSENT)
+            if (ev.NewState == CARD_STATUS.REMOVED)
             {
                 ClearControl();
             }
@@ -290,7 +291,7 @@ namespace EmployeeID
             _timer.Stop();
 
             // On a failed read the error is shown and the fields keep whatever they held before.
-            if (ev.Status != READ_CARD_STATUS.FINISH)
+            if (ev.Status != READ_CARD_STATUS.READ_STATUS_SUCCESS)
             {
                 //Có lỗi xảy ra
                 MessageBox.Show("Có lỗi xảy ra: " + ev.Message, "Thông báo lỗi", MessageBoxButtons.OK,
@@ -409,10 +410,10 @@ namespace EmployeeID
                 WriteLog($"----> [{DateTime.Now.ToString("HH:mm:ss")}] Device {ev.ReaderSerialNumber} do step: {ev.Step}; status: {ev.Status}; message={ev.Message}.");
                 switch (ev.Step)
                 {
-                    case READ_CARD_STEPS.EV_LISTEN_START:
+                    case READ_CARD_STEPS.PARSE_COMPLETE:
                         OnScancardEvent(ev);
                         break;
-                    case READ_CARD_STEPS.FINISH:
+                    case READ_CARD_STEPS.END:
                         OnReadCardFinish(ev);
                         break;
                 }

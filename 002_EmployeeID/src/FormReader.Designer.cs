@@ -238,7 +238,7 @@ namespace EmployeeID
             btn_stopWebcamQR.Name = "btn_stopWebcamQR";
             btn_stopWebcamQR.Radius = 6;
             btn_stopWebcamQR.Size = new System.Drawing.Size(144, 30);
-            btn_stopWebcamQR.Stroke = false;
+            btn_stopWebcamQR.Stroke = 0;
             btn_stopWebcamQR.StrokeColor = System.Drawing.Color.Gray;
             btn_stopWebcamQR.TabIndex = 101;
             btn_stopWebcamQR.TabStop = false;
@@ -349,7 +349,7 @@ namespace EmployeeID
             btn_stopWebcamFace.Name = "btn_stopWebcamFace";
             btn_stopWebcamFace.Radius = 6;
             btn_stopWebcamFace.Size = new System.Drawing.Size(144, 30);
-            btn_stopWebcamFace.Stroke = false;
+            btn_stopWebcamFace.Stroke = 0;
             btn_stopWebcamFace.StrokeColor = System.Drawing.Color.Gray;
             btn_stopWebcamFace.TabIndex = 26;
             btn_stopWebcamFace.TabStop = false;
@@ -492,7 +492,7 @@ namespace EmployeeID
             btn_clear.Name = "btn_clear";
             btn_clear.Radius = 6;
             btn_clear.Size = new System.Drawing.Size(110, 35);
-            btn_clear.Stroke = false;
+            btn_clear.Stroke = 0;
             btn_clear.StrokeColor = System.Drawing.Color.Gray;
             btn_clear.TabIndex = 19;
             btn_clear.Text = "Clear";

@@ -1,5 +1,8 @@
 using EmployeeID.SQL;
-using EmployeeID.UC;
+using SmartCitizenUI;
+using SmartCitizenUI.Class;
+using SmartCitizenUI.UC;
+using FacialSDK;
 using AForge.Video;
 using AForge.Video.DirectShow;
 using RAR.IdCard.Sdk.Entities.HN212;
@@ -180,11 +183,11 @@ namespace EmployeeID
         {
             switch (e.EventName)
             {
-                case EVENT_NAMES.READER_CHANGED:
+                case EVENT_NAMES.CARD_READER:
                     ProcessReaderEvent(e as StatusEventReaderArgs);
                     break;
 
-                case EVENT_NAMES.CARD_CHANGED:
+                case EVENT_NAMES.CARD_IN_PLATFORM:
                     ProcessCardEvent(e as StatusEventCardArgs);
                     break;
 
@@ -192,11 +195,11 @@ namespace EmployeeID
                     ProcessReadEvent(e as StatusEventReadArgs);
                     break;
 
-                case EVENT_NAMES.GETSCAN:
+                case EVENT_NAMES.SCAN_CODE_EVENTS:
                     ProcessScanEvent(e as ScanEventArgs);
                     break;
 
-                case EVENT_NAMES.CAMERA_CHANGED:
+                case EVENT_NAMES.CAMERA:
                     ProcessCameraEvent(e as StatusEventCameraArgs);
                     break;
             }
@@ -244,8 +247,8 @@ namespace EmployeeID
             WriteLog("----> [" + DateTime.Now.ToString("HH:mm:ss") + "] Device " + ev.ReaderSerialNumber + " change stated from: " + ev.LastState + " to: " + ev.NewState + ".");
 
             // A missing serial number shows as an empty label, not as null.
-            lbReaderStatus.Text = ev.NewState == READER_STATUS.CONNECTED ? ev.ReaderSerialNumber ?? "" : "Không có";
-            if (ev.NewState == READER_STATUS.CONNECTED)
+            lbReaderStatus.Text = ev.NewState == READER_STATUS.ONLINE ? ev.ReaderSerialNumber ?? "" : "Không có";
+            if (ev.NewState == READER_STATUS.ONLINE)
             {
                 lbReaderStatus.ForeColor = Color.Blue;
                 btn_startWebcamFace.Enabled = true;
@@ -273,11 +276,11 @@ namespace EmployeeID
             }
 
             WriteLog("----> [" + DateTime.Now.ToString("HH:mm:ss") + "] Card in Device " + ev.ReaderSerialNumber + " change stated from: " + ev.LastState + " to: " + ev.NewState + ".");
-            lbCardStatus.Text = ev.NewState == CARD_STATUS.MISSING ? "Không có" : "Có thẻ";
-            lbCardStatus.ForeColor = ev.NewState == CARD_STATUS.MISSING ? Color.Red : Color.Green;
+            lbCardStatus.Text = ev.NewState == CARD_STATUS.REMOVED ? "Không có" : "Có thẻ";
+            lbCardStatus.ForeColor = ev.NewState == CARD_STATUS.REMOVED ? Color.Red : Color.Green;
             // A new card clears the previous holder's details first. The stopwatch only runs when
             // the reader reads automatically on card presence.
-            if (ev.NewState == CARD_STATUS.PRESENT)
+            if (ev.NewState == CARD_STATUS.INSERTED)
             {
                 ClearControl();
                 if (_reader.ReaderConfig.AutoReadWhenPresent)
@@ -287,7 +290,7 @@ namespace EmployeeID
                 }
             }
             // A removed card leaves its details on screen unless auto clear is on.
-            if (ev.NewState == CARD_STATUS.MISSING && chk_autoClear.Checked)
+            if (ev.NewState == CARD_STATUS.REMOVED && chk_autoClear.Checked)
             {
                 ClearControl();
             }
@@ -303,7 +306,7 @@ namespace EmployeeID
             _timer.Stop();
             // Any status other than NORMAL shows the reader's message and skips filling the form
             // and saving.
-            if(ev.Status!=READ_CARD_STATUS.NORMAL)
+            if(ev.Status!=READ_CARD_STATUS.READ_STATUS_SUCCESS)
             {
                 MessageBox.Show("Có lỗi xảy ra: "+ev.Message, "Thông báo lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -389,10 +392,10 @@ namespace EmployeeID
 
                 switch (ev.Step)
                 {
-                    case READ_CARD_STEPS.GET_REQUEST_SCAN_CARD:
+                    case READ_CARD_STEPS.PARSE_COMPLETE:
                         OnScancardEvent(ev);
                         break;
-                    case READ_CARD_STEPS.READ_CARD_FINISH:
+                    case READ_CARD_STEPS.END:
                         OnReadCardFinish(ev);
                         break;
                     case READ_CARD_STEPS.DG1_FILE_CALLBACK:
@@ -633,7 +636,7 @@ namespace EmployeeID
             FaceImage = capturedata.FaceData;
             switch (capturedata.Status)
             {
-                case FACE_CAPTURE_STATAUS.GETTING_FRAME:
+                case FACE_CAPTURE_STATAUS.Capturing:
                     try
                     {
                         btn_startWebcamFace.Enabled = false;
@@ -650,34 +653,34 @@ namespace EmployeeID
                     }
 
                     break;
-                case FACE_CAPTURE_STATAUS.GET_FACE_ERROR:
-                    Status = FACE_CAPTURE_STATAUS.GET_FACE_ERROR;
+                case FACE_CAPTURE_STATAUS.Canceled:
+                    Status = FACE_CAPTURE_STATAUS.Canceled;
                         lbl_compare.ForeColor=Color.Red;
                     btn_startWebcamFace.Enabled = true;
                     btn_stopWebcamFace.Enabled = false;
                     circle1.Visible = false;
                     switch (FaceType)
                     {
-                        case FACE_DETECT_TYPES.FACE_ERROR:
+                        case FACE_DETECT_TYPES.Fake:
                             lbl_compare.Text = "Khuôn mặt giả";
                             break;
-                        case FACE_DETECT_TYPES.FACE_NONE:
+                        case FACE_DETECT_TYPES.NoFace:
                             lbl_compare.Text = "Không có khuôn mặt";
                             break;
-                        case FACE_DETECT_TYPES.FACE_MUTIL:
+                        case FACE_DETECT_TYPES.MultipleFace:
                             lbl_compare.Text = "Nhiều khuôn mặt";
                             break;
                     }
                     break;
-                case FACE_CAPTURE_STATAUS.CAPTURE_SUCCESS:
-                    Status = FACE_CAPTURE_STATAUS.CAPTURE_SUCCESS;
+                case FACE_CAPTURE_STATAUS.Done:
+                    Status = FACE_CAPTURE_STATAUS.Done;
                     FormMain.GetInstance().PrintSuccess("Chụp ảnh thành công");
                             btn_startWebcamFace.Enabled = true;
                     btn_stopWebcamFace.Enabled = false;
                     circle1.Visible = false;
                     break;
-                case FACE_CAPTURE_STATAUS.STOP:
-                    Status = FACE_CAPTURE_STATAUS.STOP;
+                case FACE_CAPTURE_STATAUS.Err:
+                    Status = FACE_CAPTURE_STATAUS.Err;
                     break;
             }
         }
@@ -919,7 +922,7 @@ namespace EmployeeID
                 return;
             }
             Bitmap _camfaceBmp = TGMTimage.FastClone(_bmpFace);
-            CompareResult result = Program.faceCompare.Compare((Bitmap)picAvatar.Image, _camfaceBmp);
+            VerifyResult result = Program.faceCompare.Verify((Bitmap)picAvatar.Image, _camfaceBmp);
             lbl_compare.Visible = true;
             m_percent = result.percent;
             // 70 percent or more counts as a match. Lower scores are shown in red and report the

@@ -49,7 +49,7 @@ namespace EmployeeID
                 string fileContent = TGMTonline.SendGETrequest(KEY_HOST + fileKey);
                 if (fileContent != "")
                 {
-                    string[] content = fileContent.Split("\n");
+                    string[] content = fileContent.Split('\n');
                     if (content.Length >= 3)
                     {
                         if (content[2].Replace("\r", "") != CONTACT)

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using OfficeOpenXml;
 using EmployeeID.SQL;
 using WelsaTro;
+using SmartCitizenUI;
 
 namespace EmployeeID
 {
@@ -28,8 +29,6 @@ namespace EmployeeID
 
         private void PopupImportPerson_Load(object sender, EventArgs e)
         {
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
-
             LoadPersonGroup();
         }
 

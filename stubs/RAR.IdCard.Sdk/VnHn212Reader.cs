@@ -40,20 +40,20 @@ namespace RAR.IdCard.Sdk.Reader.HN212
         public VnHn212Config ReaderConfig { get; private set; } = new VnHn212Config();
         public CardData CardData { get; private set; }
 
-        volatile bool m_running;
+        volatile int m_generation;
 
         public static string CardDir => Environment.GetEnvironmentVariable("CARD_DIR") ?? "card";
 
         public void StartMonitor(VnHn212Config config)
         {
             ReaderConfig = config;
-            m_running = true;
-            new Thread(Monitor) { IsBackground = true, Name = "card reader" }.Start();
+            int generation = ++m_generation;
+            new Thread(() => Monitor(generation)) { IsBackground = true, Name = "card reader" }.Start();
         }
 
         public void StopMonitor()
         {
-            m_running = false;
+            m_generation++;
         }
 
         public void StopFaceCapture()
@@ -70,11 +70,14 @@ namespace RAR.IdCard.Sdk.Reader.HN212
             OnStatusChanged?.Invoke(this, e);
         }
 
-        void Monitor()
+        /// <summary>
+        /// Runs until StopMonitor or a later StartMonitor.
+        /// </summary>
+        void Monitor(int generation)
         {
             Raise(new StatusEventReaderArgs { EventName = EVENT_NAMES.CARD_READER, LastState = READER_STATUS.OFFLINE, NewState = READER_STATUS.ONLINE });
             string card = null;
-            while (m_running)
+            while (generation == m_generation)
             {
                 string[] files = Directory.Exists(CardDir) ? Directory.GetFiles(CardDir, "*.json").OrderBy(f => f).ToArray() : new string[0];
                 if (card != null && !files.Contains(card))

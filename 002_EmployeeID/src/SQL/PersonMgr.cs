@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using SmartCitizenUI;
 
 namespace EmployeeID.SQL
 {

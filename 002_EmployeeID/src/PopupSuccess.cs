@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace EmployeeID
+{
+    /// <summary>
+    /// Tells that the visit was saved, with the number of visits saved in this session.
+    /// </summary>
+    public partial class PopupSuccess : Form
+    {
+        public PopupSuccess(int count)
+        {
+            InitializeComponent();
+            lbl_count.Text = "Lượt thứ " + count;
+        }
+    }
+}
