@@ -29,9 +29,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs the step, closing each dialog it opens; returns the dialogs' texts.
+        /// Runs the step, answering each dialog it opens (Yes unless told otherwise); returns the
+        /// dialogs' texts.
         /// </summary>
-        public static List<string> AnswerDialogs(Action step)
+        public static List<string> AnswerDialogs(Action step, DialogResult answer = DialogResult.Yes)
         {
             var texts = new List<string>();
             var before = Application.OpenForms.Cast<Form>().ToList();
@@ -43,7 +44,7 @@ namespace Tests
                     // Mono's message box draws its text rather than holding it in a label.
                     object message = dialog.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(dialog);
                     texts.Add(dialog.Text + ": " + message);
-                    dialog.Close();
+                    dialog.DialogResult = answer;
                 }
             };
             timer.Start();

@@ -32,7 +32,7 @@ namespace SmartCitizenUI
             // 
             dataGridView1.AllowUserToAddRows = false;
             dataGridView1.AllowUserToDeleteRows = false;
-            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             dataGridView1.Dock = DockStyle.Fill;
             dataGridView1.MultiSelect = false;
             dataGridView1.Name = "dataGridView1";

@@ -35,9 +35,9 @@ namespace SmartCitizenUI
             m_persons = data == null ? new List<Person>() : data.Tables[0].Rows.Cast<DataRow>().Select(row => new Person(row)).ToList();
 
             dataGridView1.DataSource = m_persons;
-            // Only the properties with a caption are shown.
+            // The CCCD and the properties with a caption are shown.
             foreach (DataGridViewColumn column in dataGridView1.Columns)
-                column.Visible = column.HeaderText != column.DataPropertyName;
+                column.Visible = column.HeaderText != column.DataPropertyName || column.DataPropertyName == "CCCD";
             Text = "DS nhân viên: " + m_persons.Count;
         }
 

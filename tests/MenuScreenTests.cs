@@ -1,0 +1,217 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using OfficeOpenXml;
+using SmartCitizenUI;
+using SmartCitizenUI.SQL;
+using WelsaTro;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// SmartCitizenUI's menu screens: person list, import, export, groups, history, settings and
+    /// the start-up deletion of failed candidates.
+    /// </summary>
+    public class MenuScreenTests : IDisposable
+    {
+        readonly TestDb m_db = new TestDb();
+
+        public MenuScreenTests()
+        {
+            TGMTregistry.GetInstance().Init("IDChipReaderTests");
+            Program.saveDir = @"images\";
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Close();
+            m_db.Dispose();
+        }
+
+        static void Click(Control form, string name) => Ui.Find<Button>(form, name).PerformClick();
+
+        static Person Stored(string cccd, string name, int groupId = -1, string group = "")
+        {
+            var person = new Person { CCCD = cccd, fullName = name, fullName_ascii = TGMTutil.RemoveVNaccent(name), personGroup_id = groupId, personGroup = group, count = 1 };
+            person.Save();
+            return PersonMgr.GetPerson(cccd);
+        }
+
+        static void Visit(Person person, DateTime time)
+        {
+            new Appear { CCCD = person.CCCD, fullName = person.fullName, fullName_ascii = person.fullName_ascii, personGroup_id = person.personGroup_id, personGroup = person.personGroup, timeCheckin = time }.Save();
+        }
+
+        [Fact]
+        public void PersonListSearchesAndDeletes()
+        {
+            Stored("001099012345", "Nguyễn Văn An");
+            Stored("009999999999", "Trần Thị Bình");
+            var form = new FormPerson();
+            form.Show();
+            var grid = Ui.Find<DataGridView>(form, "dataGridView1");
+            Assert.Equal(2, grid.Rows.Count);
+
+            Ui.Find<TextBox>(form, "txt_search").Text = "binh";
+            Click(form, "btn_search");
+            Assert.Equal("Trần Thị Bình", ((Person)grid.Rows.Cast<DataGridViewRow>().Single().DataBoundItem).fullName);
+
+            Ui.AnswerDialogs(() => Click(form, "btn_delete"));
+            Assert.Empty(grid.Rows);
+            Assert.Null(PersonMgr.GetPerson("009999999999"));
+        }
+
+        [Fact]
+        public void ExportWritesARowPerPerson()
+        {
+            var persons = new List<Person> { Stored("001099012345", "Nguyễn Văn An"), Stored("009999999999", "Trần Thị Bình") };
+            string path = Path.Combine(m_db.Dir, "persons.xlsx");
+
+            Assert.True(PersonMgr.ExportExcel(persons, path, Sorts.desc));
+
+            ExcelWorksheet sheet = TGMTexcel.GetWorksheet(path, 0);
+            Assert.Equal(3, sheet.Dimension.End.Row);
+            Assert.Equal(new[] { "STT", "2", "1" }, new[] { 1, 2, 3 }.Select(r => sheet.Cells[r, 1].Text));
+            Assert.Equal("Trần Thị Bình", sheet.Cells[2, 3].Text);
+        }
+
+        [Fact]
+        public void ImportAddsNewPersonsUpdatesKnownOnesAndSkipsRowsWithoutCccd()
+        {
+            new PersonGroup { name = "Kho" }.Save();
+            Stored("001099012345", "Tên cũ");
+            string path = Path.Combine(m_db.Dir, "import.xlsx");
+            using (var package = new ExcelPackage(new FileInfo(path)))
+            {
+                var sheet = package.Workbook.Worksheets.Add("DS");
+                string[][] rows = {
+                    new[] { "C", "Nguyễn Văn An", "D", "001099012345", "E", "Nam", "F", "01021990", "N", "Kho", "Q", "05062021" },
+                    new[] { "C", "Trần Thị Bình", "D", "009999999999", "E", "Nữ", "F", "03041985", "N", "", "Q", "01012020" },
+                    new[] { "C", "Không số", "D", "", "E", "Nam", "F", "01011980", "N", "", "Q", "01012020" } };
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < rows[r].Length; c += 2)
+                        sheet.Cells[r + 3, TGMTexcel.Col(rows[r][c])].Value = rows[r][c + 1];
+                package.Save();
+            }
+            var popup = new PopupImportPerson();
+            popup.Show();
+            Ui.Find<TGMTcontrols.BrowseFile>(popup, "txt_filePath").Text = path;
+
+            var texts = Ui.AnswerDialogs(() => { Click(popup, "btn_import"); Ui.Pump(() => popup.IsDisposed); });
+
+            Assert.Contains("Đã import thành công 1 nhân viên mới và cập nhật 1 nhân viên", texts.Single());
+            Person updated = PersonMgr.GetPerson("001099012345");
+            Assert.Equal(new object[] { "Nguyễn Văn An", "NGUYEN VAN AN", "Kho", PersonGroupMgr.FindPersonGroup("Kho").id }, new object[] { updated.fullName, updated.fullName_ascii, updated.personGroup, updated.personGroup_id });
+            Assert.Equal(new DateTime(1985, 4, 3), PersonMgr.GetPerson("009999999999").birthday);
+        }
+
+        static PopupPersonGroup GroupPopup(PersonGroup group, string name)
+        {
+            var popup = new PopupPersonGroup(group);
+            popup.Show();
+            Ui.Find<TextBox>(popup, "txt_name").Text = name;
+            return popup;
+        }
+
+        [Fact]
+        public void GroupsAreAddedRenamedAndOnlyEmptyOnesDeleted()
+        {
+            var empty = GroupPopup(null, "");
+            Assert.Contains("Vui lòng nhập tên nhóm", Ui.AnswerDialogs(() => Click(empty, "btn_save")).Single());
+            Click(GroupPopup(null, "Khách"), "btn_save");
+            var twice = GroupPopup(null, "Khách");
+            Assert.Contains("Đã có phân nhóm tên Khách", Ui.AnswerDialogs(() => Click(twice, "btn_save")).Single());
+
+            Click(GroupPopup(PersonGroupMgr.FindPersonGroup("Khách"), "Khách VIP"), "btn_save");
+            PersonGroup group = PersonGroupMgr.FindPersonGroup("Khách VIP");
+            Assert.NotNull(group);
+
+            Stored("001099012345", "An", group.id, group.name);
+            var full = GroupPopup(group, group.name);
+            Assert.Contains(Ui.AnswerDialogs(() => Click(full, "btn_delete")), text => text.Contains("Chỉ có thể xóa nhóm rỗng"));
+            Assert.NotNull(PersonGroupMgr.FindPersonGroup("Khách VIP"));
+
+            PersonMgr.GetPerson("001099012345").Delete();
+            var emptied = GroupPopup(group, group.name);
+            Ui.AnswerDialogs(() => Click(emptied, "btn_delete"));
+            Assert.Null(PersonGroupMgr.FindPersonGroup("Khách VIP"));
+        }
+
+        [Fact]
+        public void HistoryFiltersByDateGroupAndSearch()
+        {
+            new PersonGroup { name = "Kho" }.Save();
+            int kho = PersonGroupMgr.FindPersonGroup("Kho").id;
+            Person an = Stored("001099012345", "Nguyễn Văn An", kho, "Kho");
+            Person binh = Stored("009999999999", "Trần Thị Bình");
+            Visit(an, DateTime.Now);
+            Visit(binh, DateTime.Now);
+            Visit(binh, DateTime.Now.AddDays(-3));
+
+            string[] Names(List<int> groups, string search) => AppearMgr.GetAppears(groups, DateTime.Now.AddDays(-1), DateTime.Now, search).Select(a => a.fullName).ToArray();
+            Assert.Equal(new[] { "Nguyễn Văn An", "Trần Thị Bình" }, Names(new List<int>(), ""));
+            Assert.Equal(new[] { "Trần Thị Bình" }, Names(new List<int> { -1 }, ""));
+            Assert.Equal(new[] { "Nguyễn Văn An" }, Names(new List<int> { kho }, ""));
+            Assert.Equal(new[] { "Nguyễn Văn An" }, Names(new List<int>(), "nguyen van"));
+            Assert.Equal(new[] { "Trần Thị Bình" }, Names(new List<int>(), "99999"));
+        }
+
+        [Fact]
+        public void HistoryShowsVisitsAndExportsThem()
+        {
+            Visit(Stored("001099012345", "Nguyễn Văn An"), DateTime.Now);
+            var form = new FormAppear();
+            form.Show();
+            Assert.True(Ui.Pump(() => Ui.Find<Label>(form, "lbl_count").Text == "1"));
+
+            var texts = Ui.AnswerDialogs(() => { Click(form, "btn_export"); Ui.Pump(() => false, 3000); }, DialogResult.No);
+
+            Assert.StartsWith("Save thành công", texts.Single());
+            ExcelWorksheet sheet = TGMTexcel.GetWorksheet(@"BaoCao\bao_cao_ngay_" + DateTime.Now.ToString("yyyy-MM-dd") + ".xlsx", 0);
+            Assert.Equal("Nguyễn Văn An", sheet.Cells[2, 4].Text);
+        }
+
+        [Fact]
+        public void SettingsAreSavedToConfigIni()
+        {
+            File.WriteAllText("config.ini", "[IDChipReader]\npercent=70\n");
+            TGMTini.GetInstance().LoadConfig("config.ini");
+            TGMTini.GetInstance().DefaultSection = "IDChipReader";
+            var form = new FormOption();
+            form.Show();
+            Ui.Find<TextBox>(form, "txt_imageDir").Text = "anh";
+            Ui.Find<NumericUpDown>(form, "num_percent").Value = 85;
+            Ui.Find<CheckBox>(form, "chk_deleteFailedPerson").Checked = true;
+
+            Click(form, "btn_save");
+
+            TGMTini.GetInstance().LoadConfig("config.ini");
+            Assert.Equal(new object[] { @"anh\", 85, true }, new object[] { TGMTini.GetInstance().ReadString("imageDir", ""), TGMTini.GetInstance().ReadInt("percent", 0), TGMTini.GetInstance().ReadBool("enableDeleteFailedPerson", false) });
+            Assert.Equal(85, Program.percent);
+        }
+
+        [Fact]
+        public void StartDeletesFailedCandidatesOlderThanTheSetDays()
+        {
+            foreach (var (cccd, days) in new[] { ("001", 40), ("002", 5) })
+            {
+                new Person { CCCD = cccd, fullName = cccd, recruitmentResult = "Fail" }.Save();
+                TGMTsqlite.GetInstance().ExecuteNonQuery($"UPDATE Person set dateRegister='{DateTime.Now.AddDays(-days):yyyy-MM-dd}' where CCCD='{cccd}'");
+                Directory.CreateDirectory(Program.saveDir + "\\" + cccd + "\\");
+            }
+            File.WriteAllText("config.ini", "[IDChipReader]\nenableDeleteFailedPerson=true\nnumDayDeleteFailedPerson=30\n");
+
+            var main = new FormMain();
+            main.Show();
+
+            Assert.Null(PersonMgr.GetPerson("001"));
+            Assert.NotNull(PersonMgr.GetPerson("002"));
+            main.Close();
+        }
+    }
+}
