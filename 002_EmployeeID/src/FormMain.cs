@@ -21,6 +21,7 @@ namespace EmployeeID
         private ToolStripStatusLabel lblMessage;
         private Panel panelDesktop;
         private MenuStrip menuStrip1;
+        private ToolStripMenuItem btn_reader;
         private ToolStripMenuItem btn_kiosk;
         private ToolStripMenuItem btn_import;
 
@@ -75,16 +76,14 @@ namespace EmployeeID
             }
         }
 
-        /// <summary>
-        /// One screen reads the card at a time: the reader screen is closed while the kiosk is
-        /// open, and opened again after.
-        /// </summary>
+        private void btn_reader_Click(object sender, EventArgs e)
+        {
+            OpenChildForm(FormReader.GetInstance());
+        }
+
         private void btn_kiosk_Click(object sender, EventArgs e)
         {
-            activeForm.Close();
-            activeForm = null;
-            FormKiosk.GetInstance().ShowDialog();
-            OpenChildForm(FormReader.GetInstance());
+            OpenChildForm(FormKiosk.GetInstance());
         }
 
         private void btn_import_Click(object sender, EventArgs e)
@@ -108,8 +107,18 @@ namespace EmployeeID
             lblMessage.Text = DateTime.Now.ToString("(hh:mm:ss)") + message;
         }
 
+        /// <summary>
+        /// Only one screen saves visits: the reader screen, which can save on its own, is closed
+        /// when another opens; the kiosk, which saves only on a click, is hidden.
+        /// </summary>
         private void OpenChildForm(Form childForm)
         {
+            if (activeForm == childForm)
+                return;
+            if (activeForm is FormReader)
+                activeForm.Close();
+            else
+                activeForm?.Hide();
             activeForm = childForm;
             childForm.TopLevel = false;
             childForm.FormBorderStyle = FormBorderStyle.None;
@@ -125,6 +134,7 @@ namespace EmployeeID
             lblMessage = new ToolStripStatusLabel();
             panelDesktop = new Panel();
             menuStrip1 = new MenuStrip();
+            btn_reader = new ToolStripMenuItem();
             btn_kiosk = new ToolStripMenuItem();
             btn_import = new ToolStripMenuItem();
             statusStrip1.SuspendLayout();
@@ -149,13 +159,15 @@ namespace EmployeeID
             // menuStrip1
             // 
             menuStrip1.BackColor = Color.FromArgb(232, 240, 250);
-            menuStrip1.Items.AddRange(new ToolStripItem[] { btn_kiosk, btn_import });
+            menuStrip1.Items.AddRange(new ToolStripItem[] { btn_reader, btn_kiosk, btn_import });
             menuStrip1.Name = "menuStrip1";
             foreach (ToolStripMenuItem item in menuStrip1.Items)
             {
                 item.Font = new Font("Segoe UI", 10.5F, FontStyle.Bold);
                 item.ForeColor = Color.FromArgb(21, 66, 139);
             }
+            btn_reader.Text = "Đọc thẻ";
+            btn_reader.Click += new EventHandler(btn_reader_Click);
             btn_kiosk.Text = "Kiosk";
             btn_kiosk.Click += new EventHandler(btn_kiosk_Click);
             btn_import.Text = "Import nhân viên";

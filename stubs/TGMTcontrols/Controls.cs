@@ -79,13 +79,41 @@ namespace TGMTcontrols
         }
     }
 
+    /// <summary>
+    /// A radio drawn as a button: Inactive1 behind it, Active1 once checked.
+    /// </summary>
     public class Radio : RadioButton
     {
+        Color m_active1, m_inactive1;
+
+        public Radio()
+        {
+            Appearance = Appearance.Button;
+            FlatStyle = FlatStyle.Flat;
+            TextAlign = ContentAlignment.MiddleCenter;
+            TextImageRelation = TextImageRelation.ImageBeforeText;
+        }
+
         public Image Icon { get => Image; set => Image = value; }
-        public Color Active1 { get; set; }
+        public Color Active1 { get => m_active1; set { m_active1 = value; ShowState(); } }
         public Color Active2 { get; set; }
-        public Color Inactive1 { get; set; }
+        public Color Inactive1 { get => m_inactive1; set { m_inactive1 = value; ShowState(); } }
         public Color Inactive2 { get; set; }
+
+        void ShowState()
+        {
+            Color color = Checked ? m_active1 : m_inactive1;
+            if (!color.IsEmpty)
+                BackColor = color;
+            FlatAppearance.BorderColor = StrokeColor.IsEmpty ? Color.Gray : StrokeColor;
+            FlatAppearance.BorderSize = Checked ? 3 : 1;
+        }
+
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            ShowState();
+            base.OnCheckedChanged(e);
+        }
         public Point ImageLocation { get; set; }
         public Size ImageSize { get; set; }
         public int Radius { get; set; }
