@@ -51,7 +51,7 @@ namespace EmployeeID
 
         private void FormKiosk_Load(object sender, EventArgs e)
         {
-
+            ClearControl();
         }
 
         private void FormReader_Shown(object sender, EventArgs e)

@@ -64,10 +64,19 @@ namespace RAR.IdCard.Sdk.Reader.HN212
         {
         }
 
-        void Raise(StatusEventArgs e)
+        /// <summary>
+        /// A handler that fails once the monitor is stopped (its form already closed) is ignored.
+        /// </summary>
+        void Raise(StatusEventArgs e, int generation)
         {
             e.ReaderSerialNumber = SerialNumber;
-            OnStatusChanged?.Invoke(this, e);
+            try
+            {
+                OnStatusChanged?.Invoke(this, e);
+            }
+            catch (Exception) when (generation != m_generation)
+            {
+            }
         }
 
         /// <summary>
@@ -75,7 +84,7 @@ namespace RAR.IdCard.Sdk.Reader.HN212
         /// </summary>
         void Monitor(int generation)
         {
-            Raise(new StatusEventReaderArgs { EventName = EVENT_NAMES.CARD_READER, LastState = READER_STATUS.OFFLINE, NewState = READER_STATUS.ONLINE });
+            Raise(new StatusEventReaderArgs { EventName = EVENT_NAMES.CARD_READER, LastState = READER_STATUS.OFFLINE, NewState = READER_STATUS.ONLINE }, generation);
             string card = null;
             while (generation == m_generation)
             {
@@ -83,14 +92,14 @@ namespace RAR.IdCard.Sdk.Reader.HN212
                 if (card != null && !files.Contains(card))
                 {
                     card = null;
-                    Raise(new StatusEventCardArgs { EventName = EVENT_NAMES.CARD_IN_PLATFORM, LastState = CARD_STATUS.INSERTED, NewState = CARD_STATUS.REMOVED });
+                    Raise(new StatusEventCardArgs { EventName = EVENT_NAMES.CARD_IN_PLATFORM, LastState = CARD_STATUS.INSERTED, NewState = CARD_STATUS.REMOVED }, generation);
                 }
                 else if (card == null && files.Length > 0)
                 {
                     card = files[0];
-                    Raise(new StatusEventCardArgs { EventName = EVENT_NAMES.CARD_IN_PLATFORM, LastState = CARD_STATUS.REMOVED, NewState = CARD_STATUS.INSERTED });
+                    Raise(new StatusEventCardArgs { EventName = EVENT_NAMES.CARD_IN_PLATFORM, LastState = CARD_STATUS.REMOVED, NewState = CARD_STATUS.INSERTED }, generation);
                     Thread.Sleep(300);
-                    Raise(Read(card));
+                    Raise(Read(card), generation);
                 }
                 Thread.Sleep(200);
             }

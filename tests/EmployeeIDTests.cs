@@ -1,0 +1,135 @@
+extern alias employee;
+
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using OfficeOpenXml;
+using Xunit;
+using Employee = employee::EmployeeID;
+using EmployeeSql = employee::EmployeeID.SQL;
+using EmployeeWelsaTro = employee::WelsaTro;
+
+namespace Tests
+{
+    /// <summary>
+    /// EmployeeID's screens on its own database and schema ('false'/'true' soft delete).
+    /// </summary>
+    public class EmployeeIDTests : IDisposable
+    {
+        readonly TestDb m_db = new TestDb(path => EmployeeWelsaTro.TGMTsqlite.GetInstance().LoadDatabase(path, ""));
+        string CardDir => Path.Combine(m_db.Dir, "card");
+
+        public EmployeeIDTests()
+        {
+            EmployeeWelsaTro.TGMTregistry.GetInstance().Init("IDChipReaderTests");
+            Environment.SetEnvironmentVariable("CARD_DIR", CardDir);
+            Environment.SetEnvironmentVariable("WEBCAM_DIR", Path.Combine(m_db.Dir, "webcam"));
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Close();
+            m_db.Dispose();
+        }
+
+        static void Click(Control form, string name) => Ui.Find<Button>(form, name).PerformClick();
+
+        static int Count(string query) => int.Parse(EmployeeWelsaTro.TGMTsqlite.GetInstance().LoadData(query).Tables[0].Rows[0][0].ToString());
+
+        Form Read(Form form, string cccd = "001099012345")
+        {
+            form.Show();
+            Cards.Insert(CardDir, cccd, "Nguyễn Văn An");
+            Assert.True(Ui.Pump(() => Ui.Find<TextBox>(form, "txt_cccd").Text == cccd));
+            return form;
+        }
+
+        [Fact]
+        public void ReaderComparesTheFaceAndSavesTheVisit()
+        {
+            Directory.CreateDirectory(Path.Combine(m_db.Dir, "webcam", "face"));
+            Cards.Face(640, 480, new Rectangle(260, 140, 120, 165)).Save(Path.Combine(m_db.Dir, "webcam", "face", "1.png"));
+            Employee.Program.wcFaceIdx = 0;
+            Form form = Read(new Employee.FormReader());
+
+            Click(form, "btn_startWebcamFace");
+            Assert.True(Ui.Pump(() => Ui.Find<PictureBox>(form, "picWebcamFace").Image != null));
+            Click(form, "btn_stopWebcamFace");
+            Assert.EndsWith("=> Giống", Ui.Find<Label>(form, "lbl_compare").Text);
+            Click(form, "btn_save");
+
+            Assert.Equal(1, Count("select count(*) from Person where CCCD='001099012345' and count=1"));
+            Assert.Equal(1, Count("select count(*) from Appear where CCCD='001099012345' and percent>=70"));
+            Assert.Single(Ui.Find<FlowLayoutPanel>(form, "panelResult").Controls);
+        }
+
+        [Fact]
+        public void KioskSavesOnceAVisitTypeIsPickedAndClearsOnCardRemoval()
+        {
+            Form form = Read(new Employee.FormKiosk());
+            Button save = Ui.Find<Button>(form, "btn_save");
+            Assert.False(save.Enabled);
+
+            Ui.Find<RadioButton>(form, "radio2").Checked = true;
+            Assert.True(save.Enabled);
+            var dialogs = Ui.AnswerDialogs(() => save.PerformClick(), DialogResult.OK);
+
+            Assert.StartsWith("Thông báo", dialogs.Single());
+            Assert.Equal(1, Count("select count(*) from Appear where CCCD='001099012345'"));
+            File.Delete(Path.Combine(CardDir, "001099012345.json"));
+            Assert.True(Ui.Pump(() => Ui.Find<TextBox>(form, "txt_cccd").Text == "" && !Ui.Find<RadioButton>(form, "radio2").Checked));
+        }
+
+        [Fact]
+        public void ImportStoresNineDigitIdsAsCmndAndSkipsRowsWithoutId()
+        {
+            new EmployeeSql.PersonGroup { name = "Kho" }.Save();
+            string path = Path.Combine(m_db.Dir, "import.xlsx");
+            using (var package = new ExcelPackage(new FileInfo(path)))
+            {
+                var sheet = package.Workbook.Worksheets.Add("DS");
+                string[][] rows = { new[] { "An", "001099012345" }, new[] { "Bình", "123456789" }, new[] { "Không số", "" } };
+                for (int r = 0; r < rows.Length; r++)
+                {
+                    sheet.Cells[r + 2, 4].Value = rows[r][0];
+                    sheet.Cells[r + 2, 5].Value = rows[r][1];
+                }
+                package.Save();
+            }
+            var popup = new Employee.PopupImportPerson();
+            popup.Show();
+            Ui.Find<ComboBox>(popup, "cb_group").SelectedIndex = 1;
+            Ui.Find<TGMTcontrols.BrowseFile>(popup, "txt_filePath").Text = path;
+
+            var dialogs = Ui.AnswerDialogs(() => { Click(popup, "btn_import"); Ui.Pump(() => false, 2000); });
+
+            Assert.Contains("Đã import thành công 2 nhân viên", dialogs.Single());
+            var binh = EmployeeSql.PersonMgr.GetPerson("123456789");
+            Assert.Equal(new object[] { "Bình", "123456789", "", "Kho" }, new object[] { binh.fullName, binh.CMND, binh.CCCD, binh.personGroup });
+        }
+
+        [Fact]
+        public void LicenseWithoutKeyFileStaysUnlicensed()
+        {
+            Employee.Program.isLicensed = true;
+            Employee.License.CheckLicense();
+            Assert.False(Employee.Program.isLicensed);
+        }
+
+        [Fact]
+        public void LookupsSkipSoftDeletedRowsAndGroupNamesIgnoreCase()
+        {
+            new EmployeeSql.PersonGroup { name = "Kho" }.Save();
+            Assert.NotNull(EmployeeSql.PersonGroupMgr.FindPersonGroup("KHO"));
+            new employee::SmartCitizenUI.Person { CCCD = "001099012345", fullName = "An" }.Save();
+            Assert.Equal("An", EmployeeSql.PersonMgr.FindPerson("001099012345", "").fullName);
+
+            EmployeeWelsaTro.TGMTsqlite.GetInstance().ExecuteNonQuery("UPDATE Person set isDeleted='true'");
+            Assert.Null(EmployeeSql.PersonMgr.GetPerson("001099012345"));
+            Assert.Null(EmployeeSql.PersonMgr.FindPerson("001099012345", ""));
+        }
+    }
+}
