@@ -162,18 +162,26 @@ namespace Tests
         }
 
         [Fact]
-        public void HistoryShowsVisitsAndExportsThem()
+        public void HistoryIsSortedAsChosenAndExported()
         {
-            Visit(Stored("001099012345", "Nguyễn Văn An"), DateTime.Now);
+            Visit(Stored("001099012345", "Nguyễn Văn An"), DateTime.Now.AddMinutes(-5));
+            Visit(Stored("009999999999", "Trần Thị Bình"), DateTime.Now);
+            TGMTregistry.GetInstance().SaveValue("appear_sort", Sorts.asc);
             var form = new FormAppear();
             form.Show();
-            Assert.True(Ui.Pump(() => Ui.Find<Label>(form, "lbl_count").Text == "1"));
+            var grid = Ui.Find<DataGridView>(form, "dataGridView1");
+            Assert.True(Ui.Pump(() => Ui.Find<Label>(form, "lbl_count").Text == "2"));
+            Assert.Equal("Nguyễn Văn An", grid.Rows[0].Cells[5].Value);
+
+            Ui.Find<RadioButton>(form, "rd_desc").Checked = true;
+            Assert.Equal("Trần Thị Bình", grid.Rows[0].Cells[5].Value);
+            Assert.Equal(Sorts.desc, TGMTregistry.GetInstance().ReadString("appear_sort", ""));
 
             var texts = Ui.AnswerDialogs(() => { Click(form, "btn_export"); Ui.Pump(() => false, 3000); }, DialogResult.No);
 
             Assert.StartsWith("Save thành công", texts.Single());
             ExcelWorksheet sheet = TGMTexcel.GetWorksheet(@"BaoCao\bao_cao_ngay_" + DateTime.Now.ToString("yyyy-MM-dd") + ".xlsx", 0);
-            Assert.Equal("Nguyễn Văn An", sheet.Cells[2, 4].Text);
+            Assert.Equal("Trần Thị Bình", sheet.Cells[2, 4].Text);
         }
 
         [Fact]

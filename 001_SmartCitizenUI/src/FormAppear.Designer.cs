@@ -310,6 +310,7 @@ namespace SmartCitizenUI
             rd_asc.StrokeColor = Color.DodgerBlue;
             rd_asc.TabIndex = 86;
             rd_asc.Transparency = false;
+            rd_asc.CheckedChanged += rd_asc_CheckedChanged;
             // 
             // btn_export
             // 
