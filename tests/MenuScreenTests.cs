@@ -100,6 +100,9 @@ namespace Tests
             }
             var popup = new PopupImportPerson();
             popup.Show();
+            File.WriteAllText("not-excel.xlsx", "text");
+            Ui.Find<TGMTcontrols.BrowseFile>(popup, "txt_filePath").Text = "not-excel.xlsx";
+            Assert.Contains("Không thể đọc file excel", Ui.AnswerDialogs(() => Click(popup, "btn_import")).Single());
             Ui.Find<TGMTcontrols.BrowseFile>(popup, "txt_filePath").Text = path;
 
             var texts = Ui.AnswerDialogs(() => { Click(popup, "btn_import"); Ui.Pump(() => popup.IsDisposed); });
