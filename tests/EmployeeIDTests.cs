@@ -35,8 +35,6 @@ namespace Tests
             m_db.Dispose();
         }
 
-        static void Click(Control form, string name) => Ui.Find<Button>(form, name).PerformClick();
-
         static int Count(string query) => int.Parse(EmployeeWelsaTro.TGMTsqlite.GetInstance().LoadData(query).Tables[0].Rows[0][0].ToString());
 
         Form Read(Form form, string cccd = "001099012345")
@@ -55,11 +53,11 @@ namespace Tests
             Employee.Program.wcFaceIdx = 0;
             Form form = Read(new Employee.FormReader());
 
-            Click(form, "btn_startWebcamFace");
+            Ui.Click(form, "btn_startWebcamFace");
             Assert.True(Ui.Pump(() => Ui.Find<PictureBox>(form, "picWebcamFace").Image != null));
-            Click(form, "btn_stopWebcamFace");
+            Ui.Click(form, "btn_stopWebcamFace");
             Assert.EndsWith("=> Giống", Ui.Find<Label>(form, "lbl_compare").Text);
-            Click(form, "btn_save");
+            Ui.Click(form, "btn_save");
 
             Assert.Equal(1, Count("select count(*) from Person where CCCD='001099012345' and count=1"));
             Assert.Equal(1, Count("select count(*) from Appear where CCCD='001099012345' and percent>=70"));
@@ -104,7 +102,7 @@ namespace Tests
             Ui.Find<ComboBox>(popup, "cb_group").SelectedIndex = 1;
             Ui.Find<TGMTcontrols.BrowseFile>(popup, "txt_filePath").Text = path;
 
-            var dialogs = Ui.AnswerDialogs(() => { Click(popup, "btn_import"); Ui.Pump(() => false, 2000); });
+            var dialogs = Ui.AnswerDialogs(() => { Ui.Click(popup, "btn_import"); Ui.Pump(() => false, 2000); });
 
             Assert.Contains("Đã import thành công 2 nhân viên", dialogs.Single());
             var binh = EmployeeSql.PersonMgr.GetPerson("123456789");

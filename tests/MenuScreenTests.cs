@@ -33,8 +33,6 @@ namespace Tests
             m_db.Dispose();
         }
 
-        static void Click(Control form, string name) => Ui.Find<Button>(form, name).PerformClick();
-
         static Person Stored(string cccd, string name, int groupId = -1, string group = "")
         {
             var person = new Person { CCCD = cccd, fullName = name, fullName_ascii = TGMTutil.RemoveVNaccent(name), personGroup_id = groupId, personGroup = group, count = 1 };
@@ -58,10 +56,10 @@ namespace Tests
             Assert.Equal(2, grid.Rows.Count);
 
             Ui.Find<TextBox>(form, "txt_search").Text = "binh";
-            Click(form, "btn_search");
+            Ui.Click(form, "btn_search");
             Assert.Equal("Trần Thị Bình", ((Person)grid.Rows.Cast<DataGridViewRow>().Single().DataBoundItem).fullName);
 
-            Ui.AnswerDialogs(() => Click(form, "btn_delete"));
+            Ui.AnswerDialogs(() => Ui.Click(form, "btn_delete"));
             Assert.Empty(grid.Rows);
             Assert.Null(PersonMgr.GetPerson("009999999999"));
         }
@@ -102,10 +100,10 @@ namespace Tests
             popup.Show();
             File.WriteAllText("not-excel.xlsx", "text");
             Ui.Find<TGMTcontrols.BrowseFile>(popup, "txt_filePath").Text = "not-excel.xlsx";
-            Assert.Contains("Không thể đọc file excel", Ui.AnswerDialogs(() => Click(popup, "btn_import")).Single());
+            Assert.Contains("Không thể đọc file excel", Ui.AnswerDialogs(() => Ui.Click(popup, "btn_import")).Single());
             Ui.Find<TGMTcontrols.BrowseFile>(popup, "txt_filePath").Text = path;
 
-            var texts = Ui.AnswerDialogs(() => { Click(popup, "btn_import"); Ui.Pump(() => popup.IsDisposed); });
+            var texts = Ui.AnswerDialogs(() => { Ui.Click(popup, "btn_import"); Ui.Pump(() => popup.IsDisposed); });
 
             Assert.Contains("Đã import thành công 1 nhân viên mới và cập nhật 1 nhân viên", texts.Single());
             Person updated = PersonMgr.GetPerson("001099012345");
@@ -125,23 +123,23 @@ namespace Tests
         public void GroupsAreAddedRenamedAndOnlyEmptyOnesDeleted()
         {
             var empty = GroupPopup(null, "");
-            Assert.Contains("Vui lòng nhập tên nhóm", Ui.AnswerDialogs(() => Click(empty, "btn_save")).Single());
-            Click(GroupPopup(null, "Khách"), "btn_save");
+            Assert.Contains("Vui lòng nhập tên nhóm", Ui.AnswerDialogs(() => Ui.Click(empty, "btn_save")).Single());
+            Ui.Click(GroupPopup(null, "Khách"), "btn_save");
             var twice = GroupPopup(null, "Khách");
-            Assert.Contains("Đã có phân nhóm tên Khách", Ui.AnswerDialogs(() => Click(twice, "btn_save")).Single());
+            Assert.Contains("Đã có phân nhóm tên Khách", Ui.AnswerDialogs(() => Ui.Click(twice, "btn_save")).Single());
 
-            Click(GroupPopup(PersonGroupMgr.FindPersonGroup("Khách"), "Khách VIP"), "btn_save");
+            Ui.Click(GroupPopup(PersonGroupMgr.FindPersonGroup("Khách"), "Khách VIP"), "btn_save");
             PersonGroup group = PersonGroupMgr.FindPersonGroup("Khách VIP");
             Assert.NotNull(group);
 
             Stored("001099012345", "An", group.id, group.name);
             var full = GroupPopup(group, group.name);
-            Assert.Contains(Ui.AnswerDialogs(() => Click(full, "btn_delete")), text => text.Contains("Chỉ có thể xóa nhóm rỗng"));
+            Assert.Contains(Ui.AnswerDialogs(() => Ui.Click(full, "btn_delete")), text => text.Contains("Chỉ có thể xóa nhóm rỗng"));
             Assert.NotNull(PersonGroupMgr.FindPersonGroup("Khách VIP"));
 
             PersonMgr.GetPerson("001099012345").Delete();
             var emptied = GroupPopup(group, group.name);
-            Ui.AnswerDialogs(() => Click(emptied, "btn_delete"));
+            Ui.AnswerDialogs(() => Ui.Click(emptied, "btn_delete"));
             Assert.Null(PersonGroupMgr.FindPersonGroup("Khách VIP"));
         }
 
@@ -180,7 +178,7 @@ namespace Tests
             Assert.Equal("Trần Thị Bình", grid.Rows[0].Cells[5].Value);
             Assert.Equal(Sorts.desc, TGMTregistry.GetInstance().ReadString("appear_sort", ""));
 
-            var texts = Ui.AnswerDialogs(() => { Click(form, "btn_export"); Ui.Pump(() => false, 3000); }, DialogResult.No);
+            var texts = Ui.AnswerDialogs(() => { Ui.Click(form, "btn_export"); Ui.Pump(() => false, 3000); }, DialogResult.No);
 
             Assert.StartsWith("Save thành công", texts.Single());
             ExcelWorksheet sheet = TGMTexcel.GetWorksheet(@"BaoCao\bao_cao_ngay_" + DateTime.Now.ToString("yyyy-MM-dd") + ".xlsx", 0);
@@ -199,7 +197,7 @@ namespace Tests
             Ui.Find<NumericUpDown>(form, "num_percent").Value = 85;
             Ui.Find<CheckBox>(form, "chk_deleteFailedPerson").Checked = true;
 
-            Click(form, "btn_save");
+            Ui.Click(form, "btn_save");
 
             TGMTini.GetInstance().LoadConfig("config.ini");
             Assert.Equal(new object[] { @"anh\", 85, true }, new object[] { TGMTini.GetInstance().ReadString("imageDir", ""), TGMTini.GetInstance().ReadInt("percent", 0), TGMTini.GetInstance().ReadBool("enableDeleteFailedPerson", false) });

@@ -48,8 +48,6 @@ namespace Tests
             return form;
         }
 
-        static void Click(Form form, string name) => Ui.Find<Button>(form, name).PerformClick();
-
         void AddCamera(string name, Bitmap image)
         {
             Directory.CreateDirectory(Path.Combine(WebcamDir, name));
@@ -76,7 +74,7 @@ namespace Tests
             Assert.Equal(Util.CalcAge(new DateTime(1990, 2, 1)), Ui.Find<Label>(form, "lbl_age").Text);
             Assert.Equal((new DateTime(2030, 2, 1) - DateTime.Now).Days.ToString(), Ui.Find<Label>(form, "lbl_remainExpiredDays").Text);
 
-            Click(form, "btn_save");
+            Ui.Click(form, "btn_save");
 
             Assert.Equal(1, AppearMgr.CountTotalAppear());
             Person person = PersonMgr.GetPerson("001099012345");
@@ -104,13 +102,13 @@ namespace Tests
         public void SaveIsRefusedWithoutCccdAndPastTheTrialLimit()
         {
             var form = Open();
-            Assert.Contains(Ui.AnswerDialogs(() => Click(form, "btn_save")), text => text.Contains("Bắt buộc có mã số CCCD"));
+            Assert.Contains(Ui.AnswerDialogs(() => Ui.Click(form, "btn_save")), text => text.Contains("Bắt buộc có mã số CCCD"));
             form.Close();
 
             for (int i = 0; i < Program.MAX_TRIAL; i++)
                 new Appear { CCCD = "0", timeCheckin = DateTime.Now }.Save();
             form = ReadCard("001099012345");
-            Assert.Contains(Ui.AnswerDialogs(() => Click(form, "btn_save")), text => text.StartsWith("Hết hạn dùng thử"));
+            Assert.Contains(Ui.AnswerDialogs(() => Ui.Click(form, "btn_save")), text => text.StartsWith("Hết hạn dùng thử"));
             Assert.Equal(Program.MAX_TRIAL, AppearMgr.CountTotalAppear());
             Assert.Null(PersonMgr.GetPerson("001099012345"));
         }
@@ -119,15 +117,15 @@ namespace Tests
         public void FaceWebcamIsComparedWithTheChipPhoto()
         {
             var form = Open();
-            Assert.Contains(Ui.AnswerDialogs(() => Click(form, "btn_startWebcamFace")), text => text.Contains("Vui lòng chọn đúng webcam"));
+            Assert.Contains(Ui.AnswerDialogs(() => Ui.Click(form, "btn_startWebcamFace")), text => text.Contains("Vui lòng chọn đúng webcam"));
             form.Close();
 
             AddCamera("face", Cards.Face(640, 480, new Rectangle(260, 140, 120, 165)));
             Program.wcFaceIdx = 0;
             form = ReadCard("001099012345");
-            Click(form, "btn_startWebcamFace");
+            Ui.Click(form, "btn_startWebcamFace");
             Assert.True(Ui.Pump(() => Ui.Find<PictureBox>(form, "picWebcamFace").Image != null));
-            Click(form, "btn_stopWebcamFace");
+            Ui.Click(form, "btn_stopWebcamFace");
 
             Label compare = Ui.Find<Label>(form, "lbl_compare");
             Assert.EndsWith("=> Giống", compare.Text);
@@ -141,15 +139,15 @@ namespace Tests
             AddCamera("b", Qr("009999999999|987654321|Trần Thị Bình|03041985|Nữ|Huế|01012020"));
             Program.wcQRIdx = 0;
             var form = Open();
-            Click(form, "btn_startWebcamQR");
+            Ui.Click(form, "btn_startWebcamQR");
             Assert.True(Ui.Pump(() => Ui.Find<TextBox>(form, "txt_cccd").Text == "001099012345"));
             Assert.Equal(new[] { "Nguyễn Văn An", "01/02/1990", "Hà Nội" }, new[] { "txt_name", "txt_DateOfBirth", "txt_address" }.Select(n => Ui.Find<TextBox>(form, n).Text));
 
             Program.wcQRIdx = 1;
-            Click(form, "btn_stopWebcamQR");
+            Ui.Click(form, "btn_stopWebcamQR");
             var texts = Ui.AnswerDialogs(() =>
             {
-                Click(form, "btn_startWebcamQR");
+                Ui.Click(form, "btn_startWebcamQR");
                 Ui.Pump(() => false, 1500);
             });
             Assert.Contains(texts, text => text.Contains("không khớp"));

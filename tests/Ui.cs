@@ -17,6 +17,11 @@ namespace Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
+        public static void Click(Control form, string name)
+        {
+            Find<Button>(form, name).PerformClick();
+        }
+
         public static bool Pump(Func<bool> until, int timeoutMs = 8000)
         {
             var watch = Stopwatch.StartNew();

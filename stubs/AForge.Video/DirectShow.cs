@@ -62,11 +62,9 @@ namespace AForge.Video.DirectShow
         public VideoCapabilities[] VideoCapabilities => Images.Select(f => { using (var img = Image.FromFile(f)) return img.Size; })
             .Distinct().Select(size => new VideoCapabilities { FrameSize = size }).ToArray();
 
-        public bool IsRunning => m_thread != null && m_thread.IsAlive;
-
         public void Start()
         {
-            if (IsRunning)
+            if (m_thread != null && m_thread.IsAlive)
                 return;
             m_stop = false;
             m_thread = new Thread(Run) { IsBackground = true, Name = "webcam " + m_folder };

@@ -3,6 +3,7 @@
 // unrelated one low. It has no licence: IsLicenseActivated() always answers false.
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
 
@@ -75,7 +76,7 @@ namespace FacialSDK
         public VerifyResult Verify(Bitmap bmp1, Bitmap bmp2)
         {
             double[] a = Thumbnail(bmp1), b = Thumbnail(bmp2);
-            double meanA = Mean(a), meanB = Mean(b), cov = 0, varA = 0, varB = 0;
+            double meanA = a.Average(), meanB = b.Average(), cov = 0, varA = 0, varB = 0;
             for (int i = 0; i < a.Length; i++)
             {
                 cov += (a[i] - meanA) * (b[i] - meanB);
@@ -87,13 +88,6 @@ namespace FacialSDK
             if (result.percent < Threshold)
                 result.error = "Khuôn mặt không khớp (" + result.percent + "%)";
             return result;
-        }
-
-        static double Mean(double[] values)
-        {
-            double sum = 0;
-            foreach (double v in values) sum += v;
-            return sum / values.Length;
         }
 
         static double[] Thumbnail(Bitmap bmp)

@@ -10,10 +10,7 @@ namespace WelsaTro
         /// </summary>
         public static Bitmap FastClone(Bitmap bmp)
         {
-            if (bmp == null)
-                return null;
-            lock (bmp)
-                return new Bitmap(bmp);
+            return bmp == null ? null : new Bitmap(bmp);
         }
 
         public static Bitmap CloneBitmap(Bitmap bmp)
