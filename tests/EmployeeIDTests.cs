@@ -1,6 +1,7 @@
 extern alias employee;
 
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -98,11 +99,14 @@ namespace Tests
                 package.Save();
             }
             var popup = new Employee.PopupImportPerson();
-            popup.Show();
-            Ui.Find<ComboBox>(popup, "cb_group").SelectedIndex = 1;
-            Ui.Find<TGMTcontrols.BrowseFile>(popup, "txt_filePath").Text = path;
+            List<string> dialogs = null;
 
-            var dialogs = Ui.AnswerDialogs(() => { Ui.Click(popup, "btn_import"); Ui.Pump(() => false, 2000); });
+            Assert.True(Ui.ShowDialog(popup, () =>
+            {
+                Ui.Find<ComboBox>(popup, "cb_group").SelectedIndex = 1;
+                Ui.Find<TGMTcontrols.BrowseFile>(popup, "txt_filePath").Text = path;
+                dialogs = Ui.AnswerDialogs(() => { Ui.Click(popup, "btn_import"); Ui.Pump(() => false, 2000); });
+            }));
 
             Assert.Contains("Đã import thành công 2 nhân viên", dialogs.Single());
             var binh = EmployeeSql.PersonMgr.GetPerson("123456789");

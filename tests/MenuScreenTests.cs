@@ -96,50 +96,73 @@ namespace Tests
                         sheet.Cells[r + 3, TGMTexcel.Col(rows[r][c])].Value = rows[r][c + 1];
                 package.Save();
             }
-            var popup = new PopupImportPerson();
-            popup.Show();
             File.WriteAllText("not-excel.xlsx", "text");
-            Ui.Find<TGMTcontrols.BrowseFile>(popup, "txt_filePath").Text = "not-excel.xlsx";
-            Assert.Contains("Không thể đọc file excel", Ui.AnswerDialogs(() => Ui.Click(popup, "btn_import")).Single());
-            Ui.Find<TGMTcontrols.BrowseFile>(popup, "txt_filePath").Text = path;
+            var popup = new PopupImportPerson();
+            List<string> refused = null, texts = null;
+            bool openAfterRefusal = false, openWhileWorking = false;
 
-            var texts = Ui.AnswerDialogs(() => { Ui.Click(popup, "btn_import"); Ui.Pump(() => popup.IsDisposed); });
+            bool open = Ui.ShowDialog(popup, () =>
+            {
+                Ui.Find<TGMTcontrols.BrowseFile>(popup, "txt_filePath").Text = "not-excel.xlsx";
+                refused = Ui.AnswerDialogs(() => Ui.Click(popup, "btn_import"));
+                openAfterRefusal = Ui.Open(popup);
+                Ui.Find<TGMTcontrols.BrowseFile>(popup, "txt_filePath").Text = path;
+                texts = Ui.AnswerDialogs(() =>
+                {
+                    Ui.Click(popup, "btn_import");
+                    openWhileWorking = Ui.Open(popup);
+                    Ui.Pump(() => !Ui.Open(popup));
+                });
+            });
 
+            Assert.Contains("Không thể đọc file excel", refused.Single());
+            Assert.True(openAfterRefusal && openWhileWorking);
             Assert.Contains("Đã import thành công 1 nhân viên mới và cập nhật 1 nhân viên", texts.Single());
+            Assert.False(open);
             Person updated = PersonMgr.GetPerson("001099012345");
             Assert.Equal(new object[] { "Nguyễn Văn An", "NGUYEN VAN AN", "Kho", PersonGroupMgr.FindPersonGroup("Kho").id }, new object[] { updated.fullName, updated.fullName_ascii, updated.personGroup, updated.personGroup_id });
             Assert.Equal(new DateTime(1985, 4, 3), PersonMgr.GetPerson("009999999999").birthday);
         }
 
-        static PopupPersonGroup GroupPopup(PersonGroup group, string name)
+        /// <summary>
+        /// Opens the group popup as FormPersonGroup does, types the name and clicks the button;
+        /// returns the messages shown and whether the popup stayed open.
+        /// </summary>
+        static (List<string> texts, bool open) GroupPopup(PersonGroup group, string name, string button = "btn_save")
         {
             var popup = new PopupPersonGroup(group);
-            popup.Show();
-            Ui.Find<TextBox>(popup, "txt_name").Text = name;
-            return popup;
+            List<string> texts = null;
+            bool open = Ui.ShowDialog(popup, () =>
+            {
+                Ui.Find<TextBox>(popup, "txt_name").Text = name;
+                texts = Ui.AnswerDialogs(() => Ui.Click(popup, button));
+            });
+            return (texts, open);
         }
 
         [Fact]
         public void GroupsAreAddedRenamedAndOnlyEmptyOnesDeleted()
         {
-            var empty = GroupPopup(null, "");
-            Assert.Contains("Vui lòng nhập tên nhóm", Ui.AnswerDialogs(() => Ui.Click(empty, "btn_save")).Single());
-            Ui.Click(GroupPopup(null, "Khách"), "btn_save");
-            var twice = GroupPopup(null, "Khách");
-            Assert.Contains("Đã có phân nhóm tên Khách", Ui.AnswerDialogs(() => Ui.Click(twice, "btn_save")).Single());
+            var (texts, open) = GroupPopup(null, "");
+            Assert.Contains("Vui lòng nhập tên nhóm", texts.Single());
+            Assert.True(open);
+            Assert.False(GroupPopup(null, "Khách").open);
+            (texts, open) = GroupPopup(null, "Khách");
+            Assert.Contains("Đã có phân nhóm tên Khách", texts.Single());
+            Assert.True(open);
 
-            Ui.Click(GroupPopup(PersonGroupMgr.FindPersonGroup("Khách"), "Khách VIP"), "btn_save");
+            GroupPopup(PersonGroupMgr.FindPersonGroup("Khách"), "Khách VIP");
             PersonGroup group = PersonGroupMgr.FindPersonGroup("Khách VIP");
             Assert.NotNull(group);
 
             Stored("001099012345", "An", group.id, group.name);
-            var full = GroupPopup(group, group.name);
-            Assert.Contains(Ui.AnswerDialogs(() => Ui.Click(full, "btn_delete")), text => text.Contains("Chỉ có thể xóa nhóm rỗng"));
+            (texts, open) = GroupPopup(group, group.name, "btn_delete");
+            Assert.Contains(texts, text => text.Contains("Chỉ có thể xóa nhóm rỗng"));
+            Assert.True(open);
             Assert.NotNull(PersonGroupMgr.FindPersonGroup("Khách VIP"));
 
             PersonMgr.GetPerson("001099012345").Delete();
-            var emptied = GroupPopup(group, group.name);
-            Ui.AnswerDialogs(() => Ui.Click(emptied, "btn_delete"));
+            GroupPopup(group, group.name, "btn_delete");
             Assert.Null(PersonGroupMgr.FindPersonGroup("Khách VIP"));
         }
 
@@ -202,6 +225,17 @@ namespace Tests
             TGMTini.GetInstance().LoadConfig("config.ini");
             Assert.Equal(new object[] { @"anh\", 85, true }, new object[] { TGMTini.GetInstance().ReadString("imageDir", ""), TGMTini.GetInstance().ReadInt("percent", 0), TGMTini.GetInstance().ReadBool("enableDeleteFailedPerson", false) });
             Assert.Equal(85, Program.percent);
+        }
+
+        [Fact]
+        public void AboutClosesOnOk()
+        {
+            var main = new FormMain();
+            main.Show();
+            var menu = Ui.Find<MenuStrip>(main, "menuStrip1");
+
+            Assert.Equal(new[] { "Giới thiệu: " }, Ui.AnswerDialogs(() => menu.Items["btn_about"].PerformClick()));
+            main.Close();
         }
 
         [Fact]

@@ -22,6 +22,34 @@ namespace Tests
             Find<Button>(form, name).PerformClick();
         }
 
+        /// <summary>
+        /// Shows the dialog with ShowDialog, as the program does, and runs the steps once it is
+        /// shown; returns whether it was still open after them (a dialog left open is then closed).
+        /// </summary>
+        public static bool ShowDialog(Form dialog, Action steps)
+        {
+            bool open = false;
+            Exception failure = null;
+            dialog.Shown += (s, e) =>
+            {
+                try { steps(); }
+                catch (Exception ex) { failure = ex; }
+                open = Open(dialog);
+                if (open)
+                    dialog.Close();
+            };
+            dialog.ShowDialog();
+            if (failure != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+            return open;
+        }
+
+        /// <summary>
+        /// Whether a dialog shown with ShowDialog is still open: under Mono, Close() hides it at
+        /// once, while a DialogResult ends it once the handler returns.
+        /// </summary>
+        public static bool Open(Form dialog) => dialog.Visible && dialog.DialogResult == DialogResult.None;
+
         public static bool Pump(Func<bool> until, int timeoutMs = 8000)
         {
             var watch = Stopwatch.StartNew();
@@ -34,12 +62,13 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs the step, answering each dialog it opens (Yes unless told otherwise); returns the
-        /// dialogs' texts.
+        /// Runs the step, answering each dialog it opens (Yes unless told otherwise; the program's
+        /// own popups through their OK button, once); returns the dialogs' texts.
         /// </summary>
         public static List<string> AnswerDialogs(Action step, DialogResult answer = DialogResult.Yes)
         {
             var texts = new List<string>();
+            var clicked = new HashSet<Form>();
             var before = Application.OpenForms.Cast<Form>().ToList();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -49,7 +78,10 @@ namespace Tests
                     // Mono's message box draws its text rather than holding it in a label.
                     object message = dialog.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(dialog);
                     texts.Add(dialog.Text + ": " + message);
-                    dialog.DialogResult = answer;
+                    if (dialog.AcceptButton is TGMTcontrols.DefaultButton ok && clicked.Add(dialog))
+                        ok.PerformClick();
+                    else
+                        dialog.DialogResult = answer;
                 }
             };
             timer.Start();

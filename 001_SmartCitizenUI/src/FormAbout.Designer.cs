@@ -48,6 +48,7 @@ namespace SmartCitizenUI
             btn_ok.Name = "btn_ok";
             btn_ok.Size = new Size(120, 38);
             btn_ok.Text = "OK";
+            btn_ok.Click += btn_ok_Click;
             // 
             // FormAbout
             // 

@@ -12,5 +12,11 @@ namespace SmartCitizenUI
             InitializeComponent();
             lbl_version.Text = "Phiên bản " + TGMTutil.GetVersion();
         }
+
+        private void btn_ok_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.OK;
+            Close();
+        }
     }
 }

@@ -49,6 +49,7 @@ namespace EmployeeID
             this.btn_ok.Name = "btn_ok";
             this.btn_ok.Size = new System.Drawing.Size(130, 45);
             this.btn_ok.Text = "OK";
+            this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // PopupSuccess
             // 

@@ -12,5 +12,11 @@ namespace EmployeeID
             InitializeComponent();
             lbl_count.Text = "Lượt thứ " + count;
         }
+
+        private void btn_ok_Click(object sender, System.EventArgs e)
+        {
+            DialogResult = DialogResult.OK;
+            Close();
+        }
     }
 }

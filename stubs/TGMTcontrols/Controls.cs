@@ -58,6 +58,12 @@ namespace TGMTcontrols
             TextImageRelation = TextImageRelation.ImageBeforeText;
         }
 
+        /// <summary>
+        /// Kept as the designers set it, but a click does not close the form with it: the forms
+        /// close themselves once their own checks pass.
+        /// </summary>
+        public override DialogResult DialogResult { get; set; }
+
         public Image Icon { get => Image; set => Image = value; }
         public Color Active1 { get; set; }
         public Color Active2 { get; set; }
