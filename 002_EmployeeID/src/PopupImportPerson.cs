@@ -104,9 +104,10 @@ namespace EmployeeID
                 if (IDno == "")
                 {
                     // Bỏ qua do thiếu số CMND/CCCD
+                    int row = i;
                     this.BeginInvoke(new MethodInvoker(delegate ()
                     {
-                        lbl_count.Text = $"Bỏ qua dòng {i} do thiếu số CMND/CCCD...";
+                        lbl_count.Text = $"Bỏ qua dòng {row} do thiếu số CMND/CCCD...";
                     }));
                     continue;
                 }
