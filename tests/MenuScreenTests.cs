@@ -75,7 +75,11 @@ namespace Tests
             ExcelWorksheet sheet = TGMTexcel.GetWorksheet(path, 0);
             Assert.Equal(3, sheet.Dimension.End.Row);
             Assert.Equal(new[] { "STT", "2", "1" }, new[] { 1, 2, 3 }.Select(r => sheet.Cells[r, 1].Text));
-            Assert.Equal("Trần Thị Bình", sheet.Cells[2, 3].Text);
+            // Each header names the value in its column.
+            var header = Enumerable.Range(1, sheet.Dimension.End.Column).Select(c => sheet.Cells[1, c].Text).ToList();
+            string Cell(string name) => sheet.Cells[2, header.IndexOf(name) + 1].Text;
+            Assert.Equal(persons[1].ToArray(2).Length, header.Count);
+            Assert.Equal(new[] { "009999999999", "Trần Thị Bình", "1", "TRAN THI BINH" }, new[] { Cell("Số CCCD"), Cell("Họ và tên"), Cell("Số lần truy cập"), Cell("Họ và tên (Không dấu, in hoa)") });
         }
 
         [Fact]

@@ -135,13 +135,15 @@ namespace Tests
         [Fact]
         public void QrFillsTheFormAndAnotherCardsQrIsRefused()
         {
+            new Person { CCCD = "005555555555", fullName = "Lê Văn Cũ", phone = "0912345678", count = 1 }.Save();
             AddCamera("a", Qr("001099012345|123456789|Nguyễn Văn An|01021990|Nam|Hà Nội|05062021"));
             AddCamera("b", Qr("009999999999|987654321|Trần Thị Bình|03041985|Nữ|Huế|01012020"));
             Program.wcQRIdx = 0;
-            var form = Open();
+            var form = ReadCard("005555555555", "Lê Văn Cũ");
+            Ui.Click(form, "btn_clear");
             Ui.Click(form, "btn_startWebcamQR");
             Assert.True(Ui.Pump(() => Ui.Find<TextBox>(form, "txt_cccd").Text == "001099012345"));
-            Assert.Equal(new[] { "Nguyễn Văn An", "01/02/1990", "Hà Nội" }, new[] { "txt_name", "txt_DateOfBirth", "txt_address" }.Select(n => Ui.Find<TextBox>(form, n).Text));
+            Assert.Equal(new[] { "Nguyễn Văn An", "01021990", "05062021", "Hà Nội" }, new[] { "txt_name", "txt_DateOfBirth", "txt_IssueDate", "txt_address" }.Select(n => Ui.Find<TextBox>(form, n).Text));
 
             Program.wcQRIdx = 1;
             Ui.Click(form, "btn_stopWebcamQR");
@@ -152,6 +154,12 @@ namespace Tests
             });
             Assert.Contains(texts, text => text.Contains("không khớp"));
             Assert.Equal("001099012345", Ui.Find<TextBox>(form, "txt_cccd").Text);
+
+            Ui.Click(form, "btn_stopWebcamQR");
+            Ui.Click(form, "btn_save");
+            Person person = PersonMgr.GetPerson("001099012345");
+            Assert.Equal(new object[] { "Nguyễn Văn An", new DateTime(1990, 2, 1), new DateTime(2021, 6, 5), "" }, new object[] { person.fullName, person.birthday, person.issueDate, person.phone });
+            Assert.Equal(1, PersonMgr.GetPerson("005555555555").count);
         }
     }
 }

@@ -262,6 +262,7 @@ namespace SmartCitizenUI
       this.m_percent = 0;
       this.lbl_compare.Text = "";
       this.panel_warning.Visible = false;
+      this.m_existPerson = (Person) null;
     }
 
     private void OnEvent(object sender, RAR.IdCard.Sdk.Reader.StatusEventArgs e)
@@ -1058,11 +1059,11 @@ namespace SmartCitizenUI
           this.txt_cmnd.Text = str2;
           this.txt_name.Text = strArray[2];
           DateTime dateTime = DateTime.ParseExact(strArray[3], "ddMMyyyy", (IFormatProvider) CultureInfo.InvariantCulture);
-          this.txt_DateOfBirth.Text = dateTime.ToString("dd/MM/yyyy");
+          this.txt_DateOfBirth.Text = dateTime.ToString(Dates.ddMMyyyy);
           if (strArray.Length > 6)
           {
             DateTime exact = DateTime.ParseExact(strArray[6], "ddMMyyyy", (IFormatProvider) CultureInfo.InvariantCulture);
-            this.txt_IssueDate.Text = exact.ToString("dd/MM/yyyy");
+            this.txt_IssueDate.Text = exact.ToString(Dates.ddMMyyyy);
           }
           if (strArray[4] == "Nam")
             this.rd_male.Checked = true;

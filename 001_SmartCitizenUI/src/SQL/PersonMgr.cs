@@ -214,7 +214,7 @@ namespace SmartCitizenUI.SQL
 
             excel.AddSheet("Danh sach");
 
-            string[] header = { "STT", "ID OBMEMEX", "Mã ứng viên", "Số CCCD", "Họ và tên", "Giới tính", "Ngày sinh", "SDT", "Dân tộc", "Địa chỉ thường trú", "Xã/ Phường", "Quận/ Huyện", "Tỉnh/ Thành phố", "Kinh nghiệm làm việc", "Tình trạng hôn nhân", "Ngày Cấp CCCD", "Nơi Cấp CCCD", "Số TK Vietcombank", "Họ và tên (Không dấu, in hoa)", "Ngày nhận hồ sơ", "Số lần truy cập", "Phân nhóm", "Loại lao động", "Phòng ban", "Tình trạng tuyển dụng" };
+            string[] header = { "STT", "Số CCCD", "Họ và tên", "Giới tính", "Ngày sinh", "SDT", "Dân tộc", "Địa chỉ thường trú", "Tình trạng hôn nhân", "Ngày Cấp CCCD", "Nơi Cấp CCCD", "Họ và tên (Không dấu, in hoa)", "Số lần truy cập", "Phân nhóm", "Loại lao động", "Phòng ban", "Tình trạng tuyển dụng" };
 
             excel.AddRow(0, 1, header);
 
