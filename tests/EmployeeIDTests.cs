@@ -60,15 +60,42 @@ namespace Tests
             Assert.EndsWith("=> Giống", Ui.Find<Label>(form, "lbl_compare").Text);
             Ui.Click(form, "btn_save");
 
-            Assert.Equal(1, Count("select count(*) from Person where CCCD='001099012345' and count=1"));
+            Assert.Equal(1, Count("select count(*) from Person where CCCD='001099012345' and count=1 and expiredDate like '2030-02-01%'"));
             Assert.Equal(1, Count("select count(*) from Appear where CCCD='001099012345' and percent>=70"));
             Assert.Single(Ui.Find<FlowLayoutPanel>(form, "panelResult").Controls);
+        }
+
+        void Swap(Form form, string removed, string inserted)
+        {
+            File.Delete(Path.Combine(CardDir, removed + ".json"));
+            Cards.Insert(CardDir, inserted, "Nguyễn Văn An");
+            Assert.True(Ui.Pump(() => Ui.Find<TextBox>(form, "txt_cccd").Text == inserted));
+        }
+
+        static void Known(int groupId = -1) => new employee::SmartCitizenUI.Person { CCCD = "005555555555", fullName = "Lê Văn Cũ", phone = "0912345678", personGroup_id = groupId }.Save();
+
+        [Fact]
+        public void ReaderShowsAKnownPersonsGroupAndStartsTheNextCardWithoutIt()
+        {
+            new EmployeeSql.PersonGroup { name = "Kho" }.Save();
+            Known(EmployeeSql.PersonGroupMgr.FindPersonGroup("Kho").id);
+            Form form = Read(new Employee.FormReader(), "005555555555");
+            Assert.Equal(new object[] { "0912345678", "Kho" }, new object[] { Ui.Find<TextBox>(form, "txt_phone").Text, Ui.Find<ComboBox>(form, "cb_group").SelectedItem });
+
+            Swap(form, "005555555555", "001099012345");
+            Ui.Click(form, "btn_save");
+
+            var person = EmployeeSql.PersonMgr.GetPerson("001099012345");
+            Assert.Equal(new object[] { "", -1 }, new object[] { person.phone, person.personGroup_id });
         }
 
         [Fact]
         public void KioskSavesOnceAVisitTypeIsPickedAndClearsOnCardRemoval()
         {
-            Form form = Read(new Employee.FormKiosk());
+            Known();
+            Form form = Read(new Employee.FormKiosk(), "005555555555");
+            Assert.Equal("0912345678", Ui.Find<TextBox>(form, "txt_phone").Text);
+            Swap(form, "005555555555", "001099012345");
             Button save = Ui.Find<Button>(form, "btn_save");
             Assert.False(save.Enabled);
 
@@ -78,8 +105,31 @@ namespace Tests
 
             Assert.StartsWith("Thông báo", dialogs.Single());
             Assert.Equal(1, Count("select count(*) from Appear where CCCD='001099012345'"));
+            Assert.Equal("", EmployeeSql.PersonMgr.GetPerson("001099012345").phone);
             File.Delete(Path.Combine(CardDir, "001099012345.json"));
             Assert.True(Ui.Pump(() => Ui.Find<TextBox>(form, "txt_cccd").Text == "" && !Ui.Find<RadioButton>(form, "radio2").Checked));
+        }
+
+        [Fact]
+        public void VisitsSavedOnTheReaderCountAgainstTheKiosksTrialLimit()
+        {
+            for (int i = 1; i < Employee.Program.MAX_TRIAL; i++)
+                new EmployeeSql.Appear { CCCD = "0", timeCheckin = DateTime.Now }.Save();
+            var main = new Employee.FormMain();
+            main.Show();
+            ToolStripItemCollection menu = main.MainMenuStrip.Items; // Đọc thẻ, Kiosk, Import nhân viên
+            menu[1].PerformClick();
+            menu[0].PerformClick();
+            Ui.Click(Read(Employee.FormReader.GetInstance()), "btn_save");
+            File.Delete(Path.Combine(CardDir, "001099012345.json"));
+
+            menu[1].PerformClick();
+            Form kiosk = Read(Employee.FormKiosk.GetInstance());
+            Ui.Find<RadioButton>(kiosk, "radio2").Checked = true;
+
+            Assert.Contains(Ui.AnswerDialogs(() => Ui.Click(kiosk, "btn_save")), text => text.StartsWith("Hết hạn dùng thử"));
+            Assert.Equal(Employee.Program.MAX_TRIAL, Count("select count(*) from Appear"));
+            main.Close();
         }
 
         [Fact]

@@ -82,7 +82,7 @@ namespace EmployeeID
         {
             // The form is created on first request and the same instance is returned after that.
             // This is meant for calls from the UI thread.
-            if (m_instance == null)
+            if (m_instance == null || m_instance.IsDisposed)
             {
                 m_instance = new FormKiosk();
             }
@@ -153,6 +153,7 @@ namespace EmployeeID
             rd_male.Checked = rd_female.Checked = false;
             txt_ExpiredDate.Text = "";
             lbl_remainExpiredDays.Text = "";
+            txt_phone.Text = "";
             picAvatar.Image = null;
             _ChipFaceBts = null;
             m_percent = 0;

@@ -108,17 +108,14 @@ namespace EmployeeID
         }
 
         /// <summary>
-        /// Only one screen saves visits: the reader screen, which can save on its own, is closed
-        /// when another opens; the kiosk, which saves only on a click, is hidden.
+        /// Only one screen saves visits: the one showing is closed when another opens, so each
+        /// screen counts the stored visits afresh when it opens.
         /// </summary>
         private void OpenChildForm(Form childForm)
         {
             if (activeForm == childForm)
                 return;
-            if (activeForm is FormReader)
-                activeForm.Close();
-            else
-                activeForm?.Hide();
+            activeForm?.Close();
             activeForm = childForm;
             childForm.TopLevel = false;
             childForm.FormBorderStyle = FormBorderStyle.None;

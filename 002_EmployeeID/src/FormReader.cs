@@ -172,6 +172,8 @@ namespace EmployeeID
             txt_FatherName.Text = "";
             txt_MotherName.Text = "";
             txt_partner.Text = "";
+            txt_phone.Text = "";
+            cb_group.SelectedIndex = cb_group.Items.Count > 0 ? 0 : -1;
             picAvatar.Image = null;
             picWebcamFace.Image = null;
             _ChipFaceBts = null;
@@ -351,8 +353,7 @@ namespace EmployeeID
                 txt_MotherName.Text = _reader.CardData.Dg13File.MotherName;
                 txt_partner.Text = _reader.CardData.Dg13File.PartnerName;
                 // The card gives the expiry as ddMMyyyy. On success the text box is rewritten in
-                // the Dates.yyyyMMdd format, so any later parse of this box sees the new format,
-                // not the card's.
+                // the Dates.yyyyMMdd format, and Save parses it back in that format.
                 if (txt_ExpiredDate.Text != "" && DateTime.TryParseExact(txt_ExpiredDate.Text, "ddMMyyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dt))
                 {
                     txt_ExpiredDate.Text = dt.ToString(Dates.yyyyMMdd);
@@ -475,7 +476,7 @@ namespace EmployeeID
             person.nationality = txt_Nationality.Text;
             person.religion = txt_Religion.Text;
             person.character = txt_Character.Text;
-            if (txt_ExpiredDate.Text != "" && DateTime.TryParseExact(txt_ExpiredDate.Text, Dates.ddMMyyyy, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dateTime3))
+            if (txt_ExpiredDate.Text != "" && DateTime.TryParseExact(txt_ExpiredDate.Text, Dates.yyyyMMdd, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dateTime3))
             {
                 person.expiredDate = dateTime3;
             }
@@ -698,12 +699,12 @@ namespace EmployeeID
                 }
                 txt_phone.Text = m_existPerson.phone;
 
-                if (m_existPerson.personGroup != null && m_existPerson.personGroup != "")
+                if (m_existPerson.personGroup_id != -1)
                 {
                     for (int i = 0; i < m_personGroups.Count; i++)
                     {
                         PersonGroup personGroup = m_personGroups[i];
-                        if (personGroup.name == m_existPerson.personGroup)
+                        if (personGroup.id == m_existPerson.personGroup_id)
                         {
                             cb_group.SelectedIndex = i;
                             // A group flagged with warning plays an alert sound when a known
