@@ -80,8 +80,8 @@ namespace EmployeeID
         /// <returns></returns>
         public static FormKiosk GetInstance()
         {
-            // The form is created on first request and the same instance is returned after that.
-            // This is meant for calls from the UI thread.
+            // The form is created on first request and the same instance is returned until it is
+            // closed. This is meant for calls from the UI thread.
             if (m_instance == null || m_instance.IsDisposed)
             {
                 m_instance = new FormKiosk();
