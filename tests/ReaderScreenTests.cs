@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -160,6 +161,16 @@ namespace Tests
             Person person = PersonMgr.GetPerson("001099012345");
             Assert.Equal(new object[] { "Nguyễn Văn An", new DateTime(1990, 2, 1), new DateTime(2021, 6, 5), "" }, new object[] { person.fullName, person.birthday, person.issueDate, person.phone });
             Assert.Equal(1, PersonMgr.GetPerson("005555555555").count);
+
+            Ui.Pump(() => false, 3000);  // Save skips a second save within 3 s
+            Program.wcQRIdx = 0;
+            Ui.Click(form, "btn_clear");
+            Ui.Click(form, "btn_startWebcamQR");
+            Assert.True(Ui.Pump(() => Ui.Find<TextBox>(form, "txt_cccd").Text == "001099012345"));
+            Ui.Click(form, "btn_stopWebcamQR");
+            Ui.Click(form, "btn_save");
+            DataTable rows = WelsaTro.TGMTsqlite.GetInstance().LoadData("SELECT count FROM Person WHERE CCCD='001099012345'").Tables[0];
+            Assert.Equal(2, Convert.ToInt32(Assert.Single(rows.Rows.Cast<DataRow>())["count"]));
         }
     }
 }

@@ -1069,6 +1069,7 @@ namespace SmartCitizenUI
             this.rd_male.Checked = true;
           else
             this.rd_female.Checked = true;
+          this.DisplayExistPerson(str1, str2);
           if (strArray.Length <= 5)
             return;
           this.txt_address.Text = strArray[5];
