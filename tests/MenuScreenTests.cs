@@ -92,7 +92,7 @@ namespace Tests
             {
                 var sheet = package.Workbook.Worksheets.Add("DS");
                 string[][] rows = {
-                    new[] { "C", "Nguyễn Văn An", "D", "001099012345", "E", "Nam", "F", "01021990", "N", "Kho", "Q", "05062021" },
+                    new[] { "C", "Nguyễn Văn An", "D", "001099012345", "E", "Nam", "F", "1/2/1990", "N", "Kho", "Q", "" },
                     new[] { "C", "Trần Thị Bình", "D", "009999999999", "E", "Nữ", "F", "03041985", "N", "", "Q", "01012020" },
                     new[] { "C", "Không số", "D", "", "E", "Nam", "F", "01011980", "N", "", "Q", "01012020" } };
                 for (int r = 0; r < rows.Length; r++)
@@ -210,6 +210,12 @@ namespace Tests
             Assert.StartsWith("Save thành công", texts.Single());
             ExcelWorksheet sheet = TGMTexcel.GetWorksheet(@"BaoCao\bao_cao_ngay_" + DateTime.Now.ToString("yyyy-MM-dd") + ".xlsx", 0);
             Assert.Equal("Trần Thị Bình", sheet.Cells[2, 4].Text);
+
+            // A failure inside the export (here a file in the way of the report folder) is reported.
+            Directory.Delete("BaoCao");
+            File.WriteAllText("BaoCao", "");
+            texts = Ui.AnswerDialogs(() => { Ui.Click(form, "btn_export"); Ui.Pump(() => false, 3000); }, DialogResult.No);
+            Assert.StartsWith("Save file thất bại", texts.Single());
         }
 
         [Fact]
@@ -245,19 +251,25 @@ namespace Tests
         [Fact]
         public void StartDeletesFailedCandidatesOlderThanTheSetDays()
         {
-            foreach (var (cccd, days) in new[] { ("001", 40), ("002", 5) })
+            foreach (var (cccd, days) in new[] { ("001", 40), ("002", 5), ("003", 40), ("", 40) })
             {
-                new Person { CCCD = cccd, fullName = cccd, recruitmentResult = "Fail" }.Save();
+                new Person { CCCD = cccd, CMND = "9" + cccd, fullName = cccd, recruitmentResult = "Fail" }.Save();
                 TGMTsqlite.GetInstance().ExecuteNonQuery($"UPDATE Person set dateRegister='{DateTime.Now.AddDays(-days):yyyy-MM-dd}' where CCCD='{cccd}'");
                 Directory.CreateDirectory(Program.saveDir + "\\" + cccd + "\\");
             }
+            // 003 was deleted from the list and came back as a new person; another is known by CMND only.
+            TGMTsqlite.GetInstance().ExecuteNonQuery("UPDATE Person set isDeleted='1' where CCCD='003'");
+            new Person { CCCD = "003", fullName = "003" }.Save();
+            new Person { CMND = "222222222", fullName = "CMND" }.Save();
             File.WriteAllText("config.ini", "[IDChipReader]\nenableDeleteFailedPerson=true\nnumDayDeleteFailedPerson=30\n");
 
             var main = new FormMain();
             main.Show();
 
             Assert.Null(PersonMgr.GetPerson("001"));
-            Assert.NotNull(PersonMgr.GetPerson("002"));
+            Assert.False(Directory.Exists(Program.saveDir + "\\001\\"));
+            Assert.All(new[] { "002", "003", "222222222" }, id => Assert.NotNull(PersonMgr.GetPerson(id)));
+            Assert.True(Directory.Exists(Program.saveDir + "\\003\\") && Directory.Exists(Program.saveDir + "\\\\"));
             main.Close();
         }
     }

@@ -75,6 +75,7 @@ namespace SmartCitizenUI
                 // at the same index.
                 _appears.Reverse();
                 _rows.Reverse();
+                foreach (Bitmap bmp in _imageCCCDs.Values.Concat(_imageAppears.Values)) bmp.Dispose();
                 _imageCCCDs.Clear();
                 _imageAppears.Clear();
                 dataGridView1.Refresh();
@@ -90,7 +91,8 @@ namespace SmartCitizenUI
         private void btn_export_Click(object sender, EventArgs e)
         {
             circle1.Visible = true;
-            workerExport.RunWorkerAsync();
+            // The controls are read here, on the UI thread, and handed to the worker.
+            workerExport.RunWorkerAsync(new object[] { dateTimePicker1.Value, dateTimePicker2.Value, txt_search.Text.Trim(), rd_asc.Checked ? "asc" : "desc", GetSelectedGroupIDs() });
         }
 
         private void txt_search_KeyUp(object sender, KeyEventArgs e)
@@ -132,6 +134,7 @@ namespace SmartCitizenUI
             btn_export.Enabled = false;
             _appears.Clear();
             dataGridView1.Rows.Clear();
+            foreach (Bitmap bmp in _imageCCCDs.Values.Concat(_imageAppears.Values)) bmp.Dispose();
             _imageCCCDs.Clear();
             _imageAppears.Clear();
             _rows.Clear();
@@ -271,20 +274,25 @@ namespace SmartCitizenUI
         }
         string _filePath = "";
         /// <summary>
-        /// This runs on the worker thread. It reads the pickers, the text box and the radio state
-        /// there.
+        /// This runs on the worker thread, on the control values that btn_export_Click read.
         /// </summary>
         private void workerExport_DoWork(object sender, DoWorkEventArgs e)
         {
-            e.Result = ExportExcel(dateTimePicker1.Value, dateTimePicker2.Value, txt_search.Text.Trim(), rd_asc.Checked ? "asc" : "desc");
+            object[] args = (object[])e.Argument;
+            e.Result = ExportExcel((DateTime)args[0], (DateTime)args[1], (string)args[2], (string)args[3], (List<int>)args[4]);
         }
 
         private void workerExport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             circle1.Visible = false;
-            // The cast requires DoWork to always set a bool Result. An exception in ExportExcel
-            // would leave Result unset and fail here.
-            bool success = (bool)e.Result;
+            // A null Result means there was no data; an exception in ExportExcel counts as a
+            // failed save.
+            if (e.Error == null && e.Result == null)
+            {
+                MessageBox.Show("Không có dữ liệu", "Xuất báo cáo thất bại", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            bool success = e.Error == null && (bool)e.Result;
             if (success)
             {
                 if (MessageBox.Show("Bạn có muốn mở file excel?", "Save thành công", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -306,7 +314,7 @@ namespace SmartCitizenUI
         /// report can hold rows that the on-screen search filtered out. The sort argument only
         /// flips the row order.
         /// </summary>
-        private bool ExportExcel(DateTime fromDate, DateTime toDate, string search, string sort)
+        private bool? ExportExcel(DateTime fromDate, DateTime toDate, string search, string sort, List<int> groupIDs)
         {
             if (!Directory.Exists("BaoCao"))
             {
@@ -368,12 +376,11 @@ namespace SmartCitizenUI
             excel.AddRow(0, 1, arr);
 
 
-            var list = SQL.AppearMgr.GetAppears(GetSelectedGroupIDs(), fromDate, toDate, "");
+            var list = SQL.AppearMgr.GetAppears(groupIDs, fromDate, toDate, "");
 
             if (list == null || list.Count == 0)
             {
-                MessageBox.Show("Không có dữ liệu", "Xuất báo cáo thất bại", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return false;
+                return null;
             }
 
             if (sort == "asc")

@@ -128,6 +128,7 @@ namespace SmartCitizenUI
 
         private void btn_userGroup_Click(object sender, EventArgs e)
         {
+            FormPersonGroup.GetInstance().FormClosed -= new FormClosedEventHandler(FormPersonGroup_FormClosed);
             FormPersonGroup.GetInstance().FormClosed += new FormClosedEventHandler(FormPersonGroup_FormClosed);
             FormPersonGroup.GetInstance().ShowDialog();
         }

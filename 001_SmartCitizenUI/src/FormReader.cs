@@ -181,6 +181,7 @@ namespace SmartCitizenUI
 
     private void FormReader_FormClosing(object sender, FormClosingEventArgs e)
     {
+      this.m_formClosed = true;
       this._reader.StopMonitor();
       this._reader.StopFaceCapture();
       this._reader.StopFingerCapture();
@@ -374,8 +375,7 @@ namespace SmartCitizenUI
           string base64String = this._reader.CardData.Dg2File.FaceImage;
           string s = base64String.Substring(base64String.IndexOf(',') + 1, base64String.Length - base64String.IndexOf(',') - 1);
           this._ChipFaceBts = Convert.FromBase64String(s);
-          using (MemoryStream memoryStream = new MemoryStream(this._ChipFaceBts))
-            this.picAvatar.Image = Image.FromStream((Stream) memoryStream);
+          this.picAvatar.Image = Image.FromStream((Stream) new MemoryStream(this._ChipFaceBts));
         }
         if (this._reader.CardData.Dg13File == null)
           return;
@@ -434,8 +434,9 @@ namespace SmartCitizenUI
             break;
         }
       }
-      catch (Exception)
+      catch (Exception ex)
       {
+        int num = (int) MessageBox.Show(ex.Message, "Có lỗi xảy ra");
       }
     }
 
@@ -495,7 +496,7 @@ namespace SmartCitizenUI
           person.partner = this.txt_partner.Text;
           if (this.txt_phone.Text != "")
             person.phone = this.txt_phone.Text;
-          if (this.cb_group.SelectedIndex >= 0)
+          if (this.cb_group.SelectedIndex > 0)
           {
             person.personGroup_id = this.m_personGroups[this.cb_group.SelectedIndex].id;
             person.personGroup = this.m_personGroups[this.cb_group.SelectedIndex].name;
@@ -692,8 +693,7 @@ namespace SmartCitizenUI
           {
             this.btn_startWebcamFace.Enabled = false;
             this.circleVerify.Next();
-            using (MemoryStream memoryStream = new MemoryStream(captureEventArgs.FrameData))
-              this.picWebcamFace.Image = Image.FromStream((Stream) memoryStream);
+            this.picWebcamFace.Image = Image.FromStream((Stream) new MemoryStream(captureEventArgs.FrameData));
           }
           catch (Exception)
           {
@@ -826,7 +826,11 @@ namespace SmartCitizenUI
       if (eventArgs.Frame == null)
         return;
       Bitmap bitmap = TGMTimage.FastClone(eventArgs.Frame);
-      this._bmpFace = TGMTimage.FastClone(eventArgs.Frame);
+      lock (this._bitmapLock)
+      {
+        this._bmpFace?.Dispose();
+        this._bmpFace = TGMTimage.FastClone(eventArgs.Frame);
+      }
       List<Facial> list = Program.meshDetector.Detect(bitmap);
       List<Rectangle> fancyRects = new List<Rectangle>();
       Size size = new Size(bitmap.Width, bitmap.Height);
@@ -837,7 +841,11 @@ namespace SmartCitizenUI
           fancyRects.Add(TGMTtransform.Expand(size, facial.rect, 1.5f));
       }
       this.DrawFancyRectangles(bitmap, fancyRects.ToArray(), 4);
-      this.picWebcamFace.Image = (Image) bitmap;
+      this.BeginInvoke(new Action(() =>
+      {
+        this.picWebcamFace.Image?.Dispose();
+        this.picWebcamFace.Image = (Image) bitmap;
+      }));
     }
 
     private void StartWebcamQR()
@@ -883,8 +891,22 @@ namespace SmartCitizenUI
       if (this.m_formClosed || eventArgs.Frame == null)
         return;
       lock (this._lockerBitmapQR)
+      {
+        this._bmpQR?.Dispose();
         this._bmpQR = TGMTimage.FastClone(eventArgs.Frame);
-      this.picWebcamQR.Image = (Image) TGMTimage.FastClone(eventArgs.Frame);
+      }
+      Bitmap frame = TGMTimage.FastClone(eventArgs.Frame);
+      this.BeginInvoke(new Action(() =>
+      {
+        // A frame that arrives after StopWebcamQR cleared the picture is dropped.
+        if (!this.btn_stopWebcamQR.Enabled)
+        {
+          frame.Dispose();
+          return;
+        }
+        this.picWebcamQR.Image?.Dispose();
+        this.picWebcamQR.Image = (Image) frame;
+      }));
       this._isRunningWebcamQR.Set(true);
       if (this._isDetectingQR.Get())
         return;
@@ -892,7 +914,7 @@ namespace SmartCitizenUI
       Bitmap qr;
       lock (this._lockerBitmapQR)
         qr = TGMTimage.FastClone(eventArgs.Frame);
-      this.circleVerify.Next();
+      this.BeginInvoke(new Action(() => this.circleVerify.Next()));
       Task.Run((Action) (() => this.ScanQR(qr)));
     }
 
@@ -950,7 +972,10 @@ namespace SmartCitizenUI
       {
         if (this._bmpFace == null)
           return;
-        VerifyResult verifyResult = Program.faceVerifier.Verify((Bitmap) this.picAvatar.Image, TGMTimage.FastClone(this._bmpFace));
+        Bitmap bmpFace;
+        lock (this._bitmapLock)
+          bmpFace = TGMTimage.FastClone(this._bmpFace);
+        VerifyResult verifyResult = Program.faceVerifier.Verify((Bitmap) this.picAvatar.Image, bmpFace);
         this.lbl_compare.Visible = true;
         this.m_percent = verifyResult.percent;
         if (verifyResult.percent >= Program.percent)
@@ -1033,6 +1058,7 @@ namespace SmartCitizenUI
             graphics.FillRectangle(brush, layoutRectangle);
             graphics.DrawString(s, this.myFont, System.Drawing.Brushes.White, (float) (rect.Left + 3 + num1 / 2), (float) rect.Top - sizeF.Height - 2f);
           }
+          penList.ForEach(pen => pen.Dispose());
           penList.Clear();
         }
       }

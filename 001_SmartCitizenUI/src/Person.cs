@@ -142,7 +142,7 @@ namespace SmartCitizenUI
         }
         /// <summary>
         /// The record is built from JSON with "$oid" and "$date" wrappers. Both CCCD and CMND take
-        /// the "cmnd" value. A missing birthday or issuedDate leaves that date at
+        /// the "cmnd" value. A missing or null birthday or issuedDate leaves that date at
         /// DateTime.MinValue, but a missing cmnd, fullName, gender, address or groupName key
         /// throws.
         /// </summary>
@@ -153,9 +153,10 @@ namespace SmartCitizenUI
             CMND = obj.GetValue("cmnd").ToString();
 
             fullName = obj.GetValue("fullName").ToString();
+            fullName_ascii = TGMTutil.RemoveVNaccent(fullName);
 
             JToken jbirthday;
-            if (obj.TryGetValue("birthday", out jbirthday) && jbirthday != null)
+            if (obj.TryGetValue("birthday", out jbirthday) && jbirthday.Type != JTokenType.Null)
             {
                 this.birthday = ChangeStringToDate(obj.SelectToken("birthday.$date").ToString());
             }
@@ -163,7 +164,7 @@ namespace SmartCitizenUI
             address = obj.GetValue("address").ToString();
 
             JToken jissueDate;
-            if (obj.TryGetValue("issuedDate", out jissueDate) && jissueDate != null)
+            if (obj.TryGetValue("issuedDate", out jissueDate) && jissueDate.Type != JTokenType.Null)
             {
                 this.issueDate = ChangeStringToDate(obj.SelectToken("issuedDate.$date").ToString());
             }
@@ -278,7 +279,11 @@ namespace SmartCitizenUI
             command.Parameters.AddWithValue("@employeeType", employeeType);
             command.Parameters.AddWithValue("@department", department); // Bộ phận
             command.Parameters.AddWithValue("@recruitmentResult", recruitmentResult);
-            command.ExecuteNonQuery();
+            using (command)
+                command.ExecuteNonQuery();
+            // A new row's id is kept, so saving this object again updates that row.
+            if (id == -1)
+                id = (int)TGMTsqlite.GetInstance().GetConnection().LastInsertRowId;
         }
 
         /// <summary>
@@ -301,7 +306,6 @@ namespace SmartCitizenUI
             result.Add(partner == "" ? "Độc thân" : "Kết hôn");
             result.Add(issueDate == DateTime.MinValue ? "" : issueDate.ToString(Dates.ddMMyyyy));
             result.Add(issuePlace);
-            // This throws if fullName_ascii is null, which can happen for persons built from JSON.
             result.Add(fullName_ascii.ToUpper());
             result.Add(count.ToString());
             result.Add(personGroup);

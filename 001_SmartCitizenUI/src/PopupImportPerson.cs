@@ -30,6 +30,8 @@ namespace SmartCitizenUI
 
         private void btn_import_Click(object sender, EventArgs e)
         {
+            if (backgroundWorker1.IsBusy)
+                return;
             var ws = TGMTexcel.GetWorksheet(txt_filePath.Text, 0);
             if (ws == null)
             {
@@ -88,7 +90,7 @@ namespace SmartCitizenUI
 
             // Data rows start at row 3. Rows above it are never read.
             var startRowIndex = 3;
-            var endRowIndex = ws.Dimension.End.Row;
+            var endRowIndex = ws.Dimension?.End.Row ?? 0;
             for (var i = startRowIndex; i <= endRowIndex; i++)
             {
                 var maNV = ws.Cells[i, colMaNV].Text;
@@ -157,14 +159,16 @@ namespace SmartCitizenUI
                 person.CCCD = cccd;
                 person.fullName = tenNV;
                 person.gender = gioiTinh;
-                // ParseExact accepts only text in the Dates.ddMMyyyy format. Any other text,
-                // including an empty cell, throws, and the remaining rows are not processed.
-                person.birthday = DateTime.ParseExact(ngaySinh, Dates.ddMMyyyy, CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal);
+                // Only text in the Dates.ddMMyyyy format is read. Any other text, including an
+                // empty cell, leaves the date as it was.
+                if (DateTime.TryParseExact(ngaySinh, Dates.ddMMyyyy, CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal, out DateTime birthday))
+                    person.birthday = birthday;
                 person.phone = sdt;
                 person.nation = danToc;
                 person.address = diaChi;
                 person.partner = voChong;
-                person.issueDate = DateTime.ParseExact(ngayCap, Dates.ddMMyyyy, CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal);
+                if (DateTime.TryParseExact(ngayCap, Dates.ddMMyyyy, CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal, out DateTime issueDate))
+                    person.issueDate = issueDate;
                 person.issuePlace = noiCap;
 
                 // The name is stored a second time, without Vietnamese accents and in upper case.
@@ -201,6 +205,11 @@ namespace SmartCitizenUI
         {
             circle1.Visible = false;
             // This handler runs on the UI thread, so controls can be touched directly.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             var t1 = e.Result as Tuple<int, int>;
             var countNew = t1.Item1;
             var countUpdate = t1.Item2;

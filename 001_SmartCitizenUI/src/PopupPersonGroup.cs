@@ -39,9 +39,8 @@ namespace SmartCitizenUI
         }
 
         /// <summary>
-        /// An empty name is rejected before anything is saved. For a new group the name is first
-        /// looked up, and an existing group with that name stops the save. A rename of an existing
-        /// group skips that lookup.
+        /// An empty name is rejected before anything is saved. The name is then looked up, and
+        /// another group with that name stops the save.
         /// </summary>
         private void btn_save_Click(object sender, EventArgs e)
         {
@@ -51,16 +50,16 @@ namespace SmartCitizenUI
                 return;
             }
 
+            var group = SQL.PersonGroupMgr.FindPersonGroup(txt_name.Text);
+            if (group != null && group.id != _group?.id)
+            {
+                MessageBox.Show("Đã có phân nhóm tên " + group.name, "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             // Only here is a fresh group created, so later edits of an existing group update it in
             // place rather than inserting a copy.
             if (_group == null) //-----theem-----
             {
-                var group = SQL.PersonGroupMgr.FindPersonGroup(txt_name.Text);
-                if (group != null)
-                {
-                    MessageBox.Show("Đã có phân nhóm tên " + group.name, "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    return;
-                }
                 _group = new SQL.PersonGroup();
             }
             

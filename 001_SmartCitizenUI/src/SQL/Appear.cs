@@ -171,7 +171,11 @@ namespace SmartCitizenUI.SQL
             c.Parameters.AddWithValue("@percent", percent);
             c.Parameters.AddWithValue("@note", note);
 
-            c.ExecuteNonQuery();
+            using (c)
+                c.ExecuteNonQuery();
+            // A new row's id is kept, so saving this object again updates that row.
+            if (id == -1)
+                id = (int)TGMTsqlite.GetInstance().GetConnection().LastInsertRowId;
         }
 
         /// <summary>

@@ -103,8 +103,7 @@ namespace SmartCitizenUI.SQL
         }
 
         /// <summary>
-        /// Returns null when nothing matches; otherwise returns an empty Appear, not one filled
-        /// from the row.
+        /// Returns null when nothing matches; otherwise the Appear filled from the first row.
         /// </summary>
         public static Appear GetAppear(string appearID)
         {
@@ -122,7 +121,7 @@ namespace SmartCitizenUI.SQL
                 return null;
             }
 
-            return new Appear();
+            return new Appear(table.Rows[0]);
         }
 
         /// <summary>
@@ -334,12 +333,15 @@ namespace SmartCitizenUI.SQL
             }
         }
 
-        public static int DeleteAppears(int CCCD)
+        public static int DeleteAppears(string CCCD)
         {
             // Soft delete: rows stay in the table but are excluded by GetAppears through
             // isDeleted='0'.
-            string query = string.Format("UPDATE Appear set isDeleted='1' where CCCD='{0}'",CCCD);
-            return TGMTsqlite.GetInstance().ExecuteNonQuery(query);
+            using (var cmd = new SQLiteCommand("UPDATE Appear set isDeleted='1' where CCCD=@CCCD", TGMTsqlite.GetInstance().GetConnection()))
+            {
+                cmd.Parameters.AddWithValue("@CCCD", CCCD);
+                return cmd.ExecuteNonQuery();
+            }
         }
     }
 }

@@ -264,8 +264,8 @@ namespace SmartCitizenUI.SQL
 
         /// <summary>
         /// Permanently removes people whose recruitmentResult is 'Fail' and whose dateRegister is
-        /// older than numDayDeleteFailedPerson days, along with their visits and saved folder;
-        /// returns the number of Person rows deleted.
+        /// older than numDayDeleteFailedPerson days, along with their visits and saved folder
+        /// unless a stored person still holds the CCCD; returns the number of Person rows deleted.
         /// </summary>
         public static int DeleteFailedPerson()
         {
@@ -293,12 +293,18 @@ namespace SmartCitizenUI.SQL
             {
                 Person person = new Person(table.Rows[i]);
 
-                // Deletes by CCCD, so every Person row sharing that CCCD goes, not only the failed
-                // one.
-                using (var cmd = new SQLiteCommand("Delete from Person where (CCCD=@cccd)", TGMTsqlite.GetInstance().GetConnection()))
+                // Deletes by id, so a later row of the same CCCD stays.
+                using (var cmd = new SQLiteCommand("Delete from Person where (id=@id)", TGMTsqlite.GetInstance().GetConnection()))
                 {
-                    cmd.Parameters.AddWithValue("@cccd", person.CCCD);
+                    cmd.Parameters.AddWithValue("@id", person.id);
                     deletedRow += cmd.ExecuteNonQuery();
+                }
+
+                // Visits and the folder are kept by CCCD, so they stay when it is empty or still
+                // held by a stored person.
+                if (person.CCCD == "" || GetPerson(person.CCCD) != null)
+                {
+                    continue;
                 }
 
                 // Hard delete of visits, unlike the isDeleted flag used by DeleteAppears.
