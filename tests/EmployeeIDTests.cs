@@ -87,6 +87,15 @@ namespace Tests
 
             var person = EmployeeSql.PersonMgr.GetPerson("001099012345");
             Assert.Equal(new object[] { "", -1 }, new object[] { person.phone, person.personGroup_id });
+
+            // A card whose photo does not decode is reported, not dropped.
+            File.Delete(Path.Combine(CardDir, "001099012345.json"));
+            var texts = Ui.AnswerDialogs(() =>
+            {
+                File.WriteAllText(Path.Combine(CardDir, "bad.json"), "{\"DocumentNumber\":\"009999999999\",\"FaceImage\":\"not base64\"}");
+                Ui.Pump(() => false, 1500);
+            }, DialogResult.OK);
+            Assert.Contains(texts, text => text.StartsWith("Có lỗi xảy ra"));
         }
 
         [Fact]
@@ -136,7 +145,12 @@ namespace Tests
         public void ImportStoresNineDigitIdsAsCmndAndSkipsRowsWithoutId()
         {
             new EmployeeSql.PersonGroup { name = "Kho" }.Save();
-            string path = Path.Combine(m_db.Dir, "import.xlsx");
+            string path = Path.Combine(m_db.Dir, "import.xlsx"), empty = Path.Combine(m_db.Dir, "empty.xlsx");
+            using (var package = new ExcelPackage(new FileInfo(empty)))
+            {
+                package.Workbook.Worksheets.Add("DS");
+                package.Save();
+            }
             using (var package = new ExcelPackage(new FileInfo(path)))
             {
                 var sheet = package.Workbook.Worksheets.Add("DS");
@@ -149,15 +163,19 @@ namespace Tests
                 package.Save();
             }
             var popup = new Employee.PopupImportPerson();
-            List<string> dialogs = null;
+            List<string> dialogs = null, emptyDialogs = null;
 
             Assert.True(Ui.ShowDialog(popup, () =>
             {
+                Ui.Find<TGMTcontrols.BrowseFile>(popup, "txt_filePath").Text = empty;
+                emptyDialogs = Ui.AnswerDialogs(() => { Ui.Click(popup, "btn_import"); Ui.Pump(() => false, 2000); });
                 Ui.Find<ComboBox>(popup, "cb_group").SelectedIndex = 1;
                 Ui.Find<TGMTcontrols.BrowseFile>(popup, "txt_filePath").Text = path;
-                dialogs = Ui.AnswerDialogs(() => { Ui.Click(popup, "btn_import"); Ui.Pump(() => false, 2000); });
+                // A second click while the import runs is ignored.
+                dialogs = Ui.AnswerDialogs(() => { Ui.Click(popup, "btn_import"); Ui.Click(popup, "btn_import"); Ui.Pump(() => false, 2000); });
             }));
 
+            Assert.Contains("Không import được nhân viên nào", emptyDialogs.Single());
             Assert.Contains("Đã import thành công 2 nhân viên", dialogs.Single());
             var binh = EmployeeSql.PersonMgr.GetPerson("123456789");
             Assert.Equal(new object[] { "Bình", "123456789", "", "Kho" }, new object[] { binh.fullName, binh.CMND, binh.CCCD, binh.personGroup });

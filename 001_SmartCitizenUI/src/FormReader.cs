@@ -464,6 +464,7 @@ namespace SmartCitizenUI
             Bitmap bitmap = TGMTimage.FastClone((Bitmap) this.picAvatar.Image);
             if (bitmap != null)
               bitmap.Save(str1 + "\\avatar.jpg", ImageFormat.Jpeg);
+            bitmap?.Dispose();
           }
           Person person = (Person) null;
           Appear appear1 = new Appear();
@@ -509,12 +510,14 @@ namespace SmartCitizenUI
             Bitmap bitmap = TGMTimage.FastClone((Bitmap) this.picFront.Image);
             string str2 = this.txt_cccd.Text + "\\" + this.txt_cccd.Text + "_front.jpg";
             bitmap.Save(Program.saveDir + str2, ImageFormat.Jpeg);
+            bitmap.Dispose();
           }
           if (this.picBack.Image != null)
           {
             Bitmap bitmap = TGMTimage.FastClone((Bitmap) this.picBack.Image);
             string str3 = this.txt_cccd.Text + "\\" + this.txt_cccd.Text + "_back.jpg";
             bitmap.Save(Program.saveDir + str3, ImageFormat.Jpeg);
+            bitmap.Dispose();
           }
           person.Save();
           appear1.CCCD = person.CCCD;
@@ -535,6 +538,7 @@ namespace SmartCitizenUI
             Bitmap bitmap = TGMTimage.FastClone((Bitmap) this.picWebcamFace.Image);
             string str4 = this.txt_cccd.Text + "\\appear\\" + this.txt_cccd.Text + "_" + DateTime.Now.ToString("yyyy-MM-dd.HH-mm-ss") + ".jpg";
             bitmap.Save(Program.saveDir + str4, ImageFormat.Jpeg);
+            bitmap.Dispose();
             appear1.imageWebcam = str4;
             appear1.percent = this.m_percent;
           }

@@ -312,10 +312,7 @@ namespace EmployeeID
                 string imageDataTrimed = faceBase64.Substring(imageDataPos, faceBase64.Length - imageDataPos);
                 _ChipFaceBts = Convert.FromBase64String(imageDataTrimed);
 
-                using (var ms = new MemoryStream(_ChipFaceBts))
-                {
-                    picAvatar.Image = Image.FromStream(ms);
-                }
+                picAvatar.Image = Image.FromStream(new MemoryStream(_ChipFaceBts));
             }
 
             // Without DG13 only the photo is shown, and Save stays disabled.
@@ -419,9 +416,9 @@ namespace EmployeeID
                         break;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                MessageBox.Show(ex.Message, "Có lỗi xảy ra");
             }
 
             
@@ -461,7 +458,7 @@ namespace EmployeeID
             if (bmpAvatar != null)
             {
                 bmpAvatar.Save(dirName + "\\avatar.jpg", ImageFormat.Jpeg);
-               
+                bmpAvatar.Dispose();
             }
 
             Person person = null;

@@ -322,10 +322,7 @@ namespace EmployeeID
                 int i = s.IndexOf(',') + 1;
                 string newstring = s.Substring(i, s.Length - i);
                 _ChipFaceBts = Convert.FromBase64String(newstring);
-                using (var ms = new System.IO.MemoryStream(_ChipFaceBts))
-                {
-                    picAvatar.Image = System.Drawing.Image.FromStream(ms);
-                }
+                picAvatar.Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(_ChipFaceBts));
             }
             if (_reader.CardData.Dg13File != null)
             {
@@ -405,9 +402,9 @@ namespace EmployeeID
                         break;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Có lỗi xảy ra");
             }
         }
         private void Save()
@@ -444,6 +441,7 @@ namespace EmployeeID
             {
 
                 bitmap.Save(path + "\\avatar.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                bitmap.Dispose();
             }
 
             Person person = null;
@@ -523,6 +521,7 @@ namespace EmployeeID
                 // timestamp has one-second resolution.
                 var file = txt_cccd.Text + "\\appear\\" + txt_cccd.Text + "_" + DateTime.Now.ToString("yyyy-MM-dd.HH-mm-ss") + ".jpg";
                 _bmp.Save(Program.imageDir + file, System.Drawing.Imaging.ImageFormat.Jpeg);
+                _bmp.Dispose();
                 appear.imageWebcam = file;
                 // The match percent is stored only when a webcam image exists. m_percent is reset
                 // to 0 by ClearControl and set by CompareFace.
@@ -816,7 +815,11 @@ namespace EmployeeID
             // Two copies are taken because the frame belongs to the capture device. One copy is
             // drawn on for display, and the other stays clean for comparison in CompareFace.
             Bitmap _bmp = TGMTimage.FastClone((Bitmap)eventArgs.Frame);
-            _bmpFace = TGMTimage.FastClone((Bitmap)eventArgs.Frame);
+            lock (_bitmapLock)
+            {
+                _bmpFace?.Dispose();
+                _bmpFace = TGMTimage.FastClone((Bitmap)eventArgs.Frame);
+            }
             List<Facial> lst_facials = Program.faceDetector.Detect(_bmp);
             List<Rectangle> lst = new List<Rectangle>();
             Size imageSize = new Size(_bmp.Width, _bmp.Height);
@@ -832,7 +835,12 @@ namespace EmployeeID
                 }
             }
             DrawFancyRectangles(_bmp, lst.ToArray(), 4);
-            picWebcamFace.Image = _bmp;
+            // The picture is changed on the UI thread; the frame it replaces is released.
+            BeginInvoke(new Action(() =>
+            {
+                picWebcamFace.Image?.Dispose();
+                picWebcamFace.Image = _bmp;
+            }));
         }
         #endregion
 
@@ -922,7 +930,11 @@ namespace EmployeeID
             {
                 return;
             }
-            Bitmap _camfaceBmp = TGMTimage.FastClone(_bmpFace);
+            Bitmap _camfaceBmp;
+            lock (_bitmapLock)
+            {
+                _camfaceBmp = TGMTimage.FastClone(_bmpFace);
+            }
             VerifyResult result = Program.faceCompare.Verify((Bitmap)picAvatar.Image, _camfaceBmp);
             lbl_compare.Visible = true;
             m_percent = result.percent;
@@ -1018,6 +1030,7 @@ namespace EmployeeID
                         graphics.DrawString(txt, myFont, Brushes.White, r.Left + 3 + dstWidth / 2, r.Top - sz.Height - 2);
 
                     }
+                    pens.ForEach(pen => pen.Dispose());
                     pens.Clear();
                 }
             }

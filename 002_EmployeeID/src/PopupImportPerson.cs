@@ -60,6 +60,8 @@ namespace EmployeeID
 
         private void btn_import_Click(object sender, EventArgs e)
         {
+            if (backgroundWorker1.IsBusy)
+                return;
             // Đọc file excel import
             var workSheet = TGMTexcel.GetWorksheet(txt_filePath.Text, 0);
             if (workSheet == null)
@@ -94,7 +96,7 @@ namespace EmployeeID
                 return;
 
             int count = 0;
-            for (int i = 2; i <= workSheet.Dimension.End.Row; ++i)
+            for (int i = 2; i <= (workSheet.Dimension?.End.Row ?? 0); ++i)
             {
                 // Xác định dữ liệu hàng i
                 string index = workSheet.Cells[i, Col("B")].Text;
@@ -159,6 +161,11 @@ namespace EmployeeID
             // Thoát icon đang xử lý
             circle1.Visible = false;
 
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             int count = (int)e.Result;
             if (count == 0)
             {

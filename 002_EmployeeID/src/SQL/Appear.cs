@@ -100,7 +100,7 @@ namespace EmployeeID.SQL
         }
         /// <summary>
         /// An id of -1 runs the INSERT, any other id runs the UPDATE keyed on id. The object's id
-        /// is never set from the new row, so saving it again inserts a second row.
+        /// is then set from the new row, so saving it again updates that row.
         /// </summary>
         public void Save()
         {
@@ -156,7 +156,10 @@ namespace EmployeeID.SQL
 
             cmd.Parameters.AddWithValue("@note", note);
 
-            cmd.ExecuteNonQuery();
+            using (cmd)
+                cmd.ExecuteNonQuery();
+            if (id == -1)
+                id = (int)WelsaTro.TGMTsqlite.GetInstance().GetConnection().LastInsertRowId;
         }
         /// <summary>
         /// Soft delete: the row stays and only isDeleted becomes 'true', so the GetAppears search,
@@ -200,7 +203,7 @@ namespace EmployeeID.SQL
                 state,
                 personGroup,
                 phone,
-                timeCheckin==DateTime.MinValue?"":timeCheckin.ToString("dd/MM/yyyy hh:mm"),
+                timeCheckin==DateTime.MinValue?"":timeCheckin.ToString("dd/MM/yyyy HH:mm"),
                 note
 
             }.ToArray();

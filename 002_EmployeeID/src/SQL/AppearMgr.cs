@@ -99,7 +99,7 @@ namespace EmployeeID.SQL
 
             var row = dt.Rows[0];
 
-            return new Appear();
+            return new Appear(row);
         }
 
         /// <summary>
@@ -182,10 +182,13 @@ namespace EmployeeID.SQL
             return int.Parse(dt.Rows[0][0].ToString());
         }
 
-        public static int DeleteAppears(int CCCD)
+        public static int DeleteAppears(string CCCD)
         {
-            string sql = string.Format(@"UPDATE Appear set isDeleted='true' where CCCD='{0}'", CCCD);
-            return WelsaTro.TGMTsqlite.GetInstance().ExecuteNonQuery(sql);
+            using (var cmd = new SQLiteCommand(@"UPDATE Appear set isDeleted='true' where CCCD=@CCCD", WelsaTro.TGMTsqlite.GetInstance().GetConnection()))
+            {
+                cmd.Parameters.AddWithValue("@CCCD", CCCD);
+                return cmd.ExecuteNonQuery();
+            }
         }
         /// <summary>
         /// Inserts one fixed test visit stamped with the current time and always returns 1.
