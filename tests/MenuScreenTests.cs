@@ -23,6 +23,7 @@ namespace Tests
         public MenuScreenTests()
         {
             TGMTregistry.GetInstance().Init("IDChipReaderTests");
+            Environment.SetEnvironmentVariable("CARD_DIR", Path.Combine(m_db.Dir, "card"));  // no card left by another test
             Program.saveDir = @"images\";
         }
 
