@@ -6,7 +6,7 @@
 set -euo pipefail
 root=$(cd "$(dirname "$0")" && pwd)
 case "${1:-}" in
-  SmartCitizenUI) project=001_SmartCitizenUI ;;
+  SmartCitizenUI) project=SmartCitizenUI ;;
   EmployeeID) project=002_EmployeeID ;;
   *) echo "usage: $0 SmartCitizenUI|EmployeeID" >&2; exit 2 ;;
 esac
