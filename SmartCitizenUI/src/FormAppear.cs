@@ -92,7 +92,7 @@ namespace SmartCitizenUI
         {
             circle1.Visible = true;
             // The controls are read here, on the UI thread, and handed to the worker.
-            workerExport.RunWorkerAsync(new object[] { dateTimePicker1.Value, dateTimePicker2.Value, txt_search.Text.Trim(), rd_asc.Checked ? "asc" : "desc", GetSelectedGroupIDs() });
+            workerExport.RunWorkerAsync(new object[] { dateTimePicker1.Value, dateTimePicker2.Value, txt_search.Text.Trim(), rd_asc.Checked ? Sorts.asc : Sorts.desc, GetSelectedGroupIDs() });
         }
 
         private void txt_search_KeyUp(object sender, KeyEventArgs e)
@@ -383,7 +383,7 @@ namespace SmartCitizenUI
                 return null;
             }
 
-            if (sort == "asc")
+            if (sort == Sorts.asc)
             {
                 for (int i = 0; i < list.Count; i++)
                 {

@@ -185,14 +185,14 @@ namespace SmartCitizenUI
       this._reader.StopMonitor();
       this._reader.StopFaceCapture();
       this._reader.StopFingerCapture();
-      this._reader = (VnHn212Reader) null;
+      this._reader = null;
       this.StopWebcamFace();
       this.StopWebcamQR();
     }
 
     private void FormReader_FormClosed(object sender, FormClosedEventArgs e)
     {
-      FormReader.m_instance = (FormReader) null;
+      FormReader.m_instance = null;
     }
 
     private void FormReader_SizeChanged(object sender, EventArgs e)
@@ -218,14 +218,14 @@ namespace SmartCitizenUI
       if (!this._inited)
         return;
       this.btn_save.Enabled = !this.chk_autoSave.Checked;
-      TGMTregistry.GetInstance().SaveValue("chk_autoSave", (object) this.chk_autoSave.Checked);
+      TGMTregistry.GetInstance().SaveValue("chk_autoSave", this.chk_autoSave.Checked);
     }
 
     private void chk_autoClear_CheckedChanged(object sender, EventArgs e)
     {
       if (!this._inited)
         return;
-      TGMTregistry.GetInstance().SaveValue("chk_autoClear", (object) this.chk_autoClear.Checked);
+      TGMTregistry.GetInstance().SaveValue("chk_autoClear", this.chk_autoClear.Checked);
     }
 
     private void ClearControl()
@@ -254,16 +254,16 @@ namespace SmartCitizenUI
       this.txt_phone.Text = "";
       this.cb_group.SelectedIndex = -1;
       this.cb_status.SelectedIndex = -1;
-      this.picAvatar.Image = (Image) null;
-      this.picWebcamFace.Image = (Image) null;
-      this.picFront.Image = (Image) null;
-      this.picBack.Image = (Image) null;
-      this.btn_pictureFront.Icon = this.btn_pictureBack.Icon = (Image) SmartCitizenUI.Properties.Resources.take_picture_32;
-      this._ChipFaceBts = (byte[]) null;
+      this.picAvatar.Image = null;
+      this.picWebcamFace.Image = null;
+      this.picFront.Image = null;
+      this.picBack.Image = null;
+      this.btn_pictureFront.Icon = this.btn_pictureBack.Icon = SmartCitizenUI.Properties.Resources.take_picture_32;
+      this._ChipFaceBts = null;
       this.m_percent = 0;
       this.lbl_compare.Text = "";
       this.panel_warning.Visible = false;
-      this.m_existPerson = (Person) null;
+      this.m_existPerson = null;
     }
 
     private void OnEvent(object sender, RAR.IdCard.Sdk.Reader.StatusEventArgs e)
@@ -314,7 +314,7 @@ namespace SmartCitizenUI
     {
       if (ev == null)
         return;
-      this.WriteLog(string.Format("----> [{0}] Device {1} change stated from: {2} to: {3}.", (object) DateTime.Now.ToString("HH:mm:ss"), (object) ev.ReaderSerialNumber, (object) ev.LastState, (object) ev.NewState));
+      this.WriteLog(string.Format("----> [{0}] Device {1} change stated from: {2} to: {3}.", DateTime.Now.ToString("HH:mm:ss"), ev.ReaderSerialNumber, ev.LastState, ev.NewState));
       this.lbReaderStatus.Text = ev.NewState != READER_STATUS.ONLINE ? "Không có" : ev.ReaderSerialNumber ?? "";
       if (ev.NewState == READER_STATUS.ONLINE)
       {
@@ -332,14 +332,14 @@ namespace SmartCitizenUI
     {
       if (ev == null)
         return;
-      this.WriteLog(string.Format("----> [{0}] {1}.", (object) DateTime.Now.ToString("HH:mm:ss"), (object) ev.Message));
+      this.WriteLog(string.Format("----> [{0}] {1}.", DateTime.Now.ToString("HH:mm:ss"), ev.Message));
     }
 
     private void ProcessCardEvent(StatusEventCardArgs ev)
     {
       if (ev == null)
         return;
-      this.WriteLog(string.Format("----> [{0}] Card in Device {1} change stated from: {2} to: {3}.", (object) DateTime.Now.ToString("HH:mm:ss"), (object) ev.ReaderSerialNumber, (object) ev.LastState, (object) ev.NewState));
+      this.WriteLog(string.Format("----> [{0}] Card in Device {1} change stated from: {2} to: {3}.", DateTime.Now.ToString("HH:mm:ss"), ev.ReaderSerialNumber, ev.LastState, ev.NewState));
       this.lbCardStatus.Text = ev.NewState == CARD_STATUS.REMOVED ? "Không có" : "Có thẻ";
       this.lbCardStatus.ForeColor = ev.NewState == CARD_STATUS.REMOVED ? Color.Red : Color.Green;
       if (ev.NewState == CARD_STATUS.INSERTED)
@@ -366,16 +366,16 @@ namespace SmartCitizenUI
       this._timer.Stop();
       if (ev.Status != READ_CARD_STATUS.READ_STATUS_SUCCESS)
       {
-        int num = (int) MessageBox.Show("Có lỗi xảy ra: " + ev.Message, "Thông báo lỗi", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show("Có lỗi xảy ra: " + ev.Message, "Thông báo lỗi", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
       else
       {
         if (this._reader.CardData.Dg2File != null && !string.IsNullOrEmpty(this._reader.CardData.Dg2File.FaceImage))
         {
           string base64String = this._reader.CardData.Dg2File.FaceImage;
-          string s = base64String.Substring(base64String.IndexOf(',') + 1, base64String.Length - base64String.IndexOf(',') - 1);
-          this._ChipFaceBts = Convert.FromBase64String(s);
-          this.picAvatar.Image = Image.FromStream((Stream) new MemoryStream(this._ChipFaceBts));
+          string imageData = base64String.Substring(base64String.IndexOf(',') + 1, base64String.Length - base64String.IndexOf(',') - 1);
+          this._ChipFaceBts = Convert.FromBase64String(imageData);
+          this.picAvatar.Image = Image.FromStream(new MemoryStream(this._ChipFaceBts));
         }
         if (this._reader.CardData.Dg13File == null)
           return;
@@ -398,18 +398,18 @@ namespace SmartCitizenUI
         this.txt_FatherName.Text = this._reader.CardData.Dg13File.FatherName;
         this.txt_MotherName.Text = this._reader.CardData.Dg13File.MotherName;
         this.txt_partner.Text = this._reader.CardData.Dg13File.PartnerName;
-        if (this.txt_DateOfBirth.Text != "" && DateTime.TryParseExact(this.txt_DateOfBirth.Text, "ddMMyyyy", (IFormatProvider) CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime _))
+        if (this.txt_DateOfBirth.Text != "" && DateTime.TryParseExact(this.txt_DateOfBirth.Text, Dates.ddMMyyyy, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime _))
         {
-          this.lbl_age.Text = Util.CalcAge(DateTime.ParseExact(this.txt_DateOfBirth.Text, "ddMMyyyy", (IFormatProvider) CultureInfo.InvariantCulture));
-          this.lbl_age.ForeColor = (DateTime.Now.Year - DateTime.ParseExact(this.txt_DateOfBirth.Text, "ddMMyyyy", (IFormatProvider) CultureInfo.InvariantCulture).Year) >= 18 ? Color.FromArgb(21, 66, 139) : Color.Red;
+          this.lbl_age.Text = Util.CalcAge(DateTime.ParseExact(this.txt_DateOfBirth.Text, Dates.ddMMyyyy, CultureInfo.InvariantCulture));
+          this.lbl_age.ForeColor = (DateTime.Now.Year - DateTime.ParseExact(this.txt_DateOfBirth.Text, Dates.ddMMyyyy, CultureInfo.InvariantCulture).Year) >= 18 ? Color.FromArgb(21, 66, 139) : Color.Red;
         }
-        if (this.txt_ExpiredDate.Text != "" && DateTime.TryParseExact(this.txt_ExpiredDate.Text, "ddMMyyyy", (IFormatProvider) CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime _))
+        if (this.txt_ExpiredDate.Text != "" && DateTime.TryParseExact(this.txt_ExpiredDate.Text, Dates.ddMMyyyy, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime _))
         {
-          this.lbl_remainExpiredDays.Text = (DateTime.ParseExact(this.txt_ExpiredDate.Text, "ddMMyyyy", (IFormatProvider) CultureInfo.InvariantCulture) - DateTime.Now).Days.ToString();
-          this.lbl_remainExpiredDays.ForeColor = (DateTime.ParseExact(this.txt_ExpiredDate.Text, "ddMMyyyy", (IFormatProvider) CultureInfo.InvariantCulture) - DateTime.Now).Days >= 30 ? Color.FromArgb(21, 66, 139) : Color.Red;
+          this.lbl_remainExpiredDays.Text = (DateTime.ParseExact(this.txt_ExpiredDate.Text, Dates.ddMMyyyy, CultureInfo.InvariantCulture) - DateTime.Now).Days.ToString();
+          this.lbl_remainExpiredDays.ForeColor = (DateTime.ParseExact(this.txt_ExpiredDate.Text, Dates.ddMMyyyy, CultureInfo.InvariantCulture) - DateTime.Now).Days >= 30 ? Color.FromArgb(21, 66, 139) : Color.Red;
         }
-        this.WriteLog(string.Format("Verify SOD: {0}", (object) this._reader.CardData.VerifySOD));
-        this.WriteLog(string.Format("Chip Authen: {0}", (object) this._reader.CardData.AaCaAuthen));
+        this.WriteLog(string.Format("Verify SOD: {0}", this._reader.CardData.VerifySOD));
+        this.WriteLog(string.Format("Chip Authen: {0}", this._reader.CardData.AaCaAuthen));
         this.DisplayExistPerson(this.txt_cccd.Text, this.txt_cmnd.Text);
         if (!this.chk_autoSave.Checked)
           return;
@@ -423,7 +423,7 @@ namespace SmartCitizenUI
       {
         if (ev == null)
           return;
-        this.WriteLog(string.Format("----> [{0}] Device {1} do step: {2}; status: {3}; message={4}.", (object) DateTime.Now.ToString("HH:mm:ss"), (object) ev.ReaderSerialNumber, (object) ev.Step, (object) ev.Status, (object) ev.Message));
+        this.WriteLog(string.Format("----> [{0}] Device {1} do step: {2}; status: {3}; message={4}.", DateTime.Now.ToString("HH:mm:ss"), ev.ReaderSerialNumber, ev.Step, ev.Status, ev.Message));
         switch (ev.Step)
         {
           case READ_CARD_STEPS.PARSE_COMPLETE:
@@ -436,7 +436,7 @@ namespace SmartCitizenUI
       }
       catch (Exception ex)
       {
-        int num = (int) MessageBox.Show(ex.Message, "Có lỗi xảy ra");
+        MessageBox.Show(ex.Message, "Có lỗi xảy ra");
       }
     }
 
@@ -446,28 +446,28 @@ namespace SmartCitizenUI
         return;
       if (!Program.isLicenseActivated && this.m_totalAppear >= Program.MAX_TRIAL)
       {
-        int num = (int) MessageBox.Show("Đã đạt số lượng lưu tối đa trong phiên bản dùng thử. Vui lòng liên hệ: 0900.000.000", "Hết hạn dùng thử", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        MessageBox.Show("Đã đạt số lượng lưu tối đa trong phiên bản dùng thử. Vui lòng liên hệ: 0900.000.000", "Hết hạn dùng thử", MessageBoxButtons.OK, MessageBoxIcon.Information);
       }
       else
       {
         if (this.txt_cccd.Text == "")
         {
-          int num = (int) MessageBox.Show("Bắt buộc có mã số CCCD", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+          MessageBox.Show("Bắt buộc có mã số CCCD", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
         else
         {
-          string str1 = Program.saveDir + this.txt_cccd.Text;
-          Directory.CreateDirectory(str1);
-          Directory.CreateDirectory(str1 + "\\appear");
+          string personDir = Program.saveDir + this.txt_cccd.Text;
+          Directory.CreateDirectory(personDir);
+          Directory.CreateDirectory(personDir + "\\appear");
           if (this.picAvatar.Image != null)
           {
             Bitmap bitmap = TGMTimage.FastClone((Bitmap) this.picAvatar.Image);
             if (bitmap != null)
-              bitmap.Save(str1 + "\\avatar.jpg", ImageFormat.Jpeg);
+              bitmap.Save(personDir + "\\avatar.jpg", ImageFormat.Jpeg);
             bitmap?.Dispose();
           }
-          Person person = (Person) null;
-          Appear appear1 = new Appear();
+          Person person = null;
+          Appear appear = new Appear();
           if (this.m_existPerson == null)
           {
             person = new Person();
@@ -479,18 +479,18 @@ namespace SmartCitizenUI
           person.CMND = this.txt_cmnd.Text;
           person.fullName = this.txt_name.Text;
           person.fullName_ascii = TGMTutil.RemoveVNaccent(this.txt_name.Text);
-          if (this.txt_DateOfBirth.Text != "" && DateTime.TryParseExact(this.txt_DateOfBirth.Text, Dates.ddMMyyyy, (IFormatProvider) CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime _))
-            person.birthday = DateTime.ParseExact(this.txt_DateOfBirth.Text, Dates.ddMMyyyy, (IFormatProvider) CultureInfo.InvariantCulture);
+          if (this.txt_DateOfBirth.Text != "" && DateTime.TryParseExact(this.txt_DateOfBirth.Text, Dates.ddMMyyyy, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime _))
+            person.birthday = DateTime.ParseExact(this.txt_DateOfBirth.Text, Dates.ddMMyyyy, CultureInfo.InvariantCulture);
           person.gender = this.rd_male.Checked ? "Nam" : "Nữ";
           person.address = this.txt_address.Text;
-          if (this.txt_IssueDate.Text != "" && DateTime.TryParseExact(this.txt_IssueDate.Text, Dates.ddMMyyyy, (IFormatProvider) CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime _))
-            person.issueDate = DateTime.ParseExact(this.txt_IssueDate.Text, Dates.ddMMyyyy, (IFormatProvider) CultureInfo.InvariantCulture);
+          if (this.txt_IssueDate.Text != "" && DateTime.TryParseExact(this.txt_IssueDate.Text, Dates.ddMMyyyy, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime _))
+            person.issueDate = DateTime.ParseExact(this.txt_IssueDate.Text, Dates.ddMMyyyy, CultureInfo.InvariantCulture);
           person.nation = this.txt_Nation.Text;
           person.nationality = this.txt_Nationality.Text;
           person.religion = this.txt_Religion.Text;
           person.character = this.txt_Character.Text;
-          if (this.txt_ExpiredDate.Text != "" && DateTime.TryParseExact(this.txt_ExpiredDate.Text, Dates.ddMMyyyy, (IFormatProvider) CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime _))
-            person.expiredDate = DateTime.ParseExact(this.txt_ExpiredDate.Text, Dates.ddMMyyyy, (IFormatProvider) CultureInfo.InvariantCulture);
+          if (this.txt_ExpiredDate.Text != "" && DateTime.TryParseExact(this.txt_ExpiredDate.Text, Dates.ddMMyyyy, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime _))
+            person.expiredDate = DateTime.ParseExact(this.txt_ExpiredDate.Text, Dates.ddMMyyyy, CultureInfo.InvariantCulture);
           person.hometown = this.txt_hometown.Text;
           person.fatherName = this.txt_FatherName.Text;
           person.motherName = this.txt_MotherName.Text;
@@ -504,62 +504,62 @@ namespace SmartCitizenUI
           }
           person.state = this.cb_status.SelectedIndex >= 0 ? this.cb_status.SelectedItem.ToString() : "";
           ++person.count;
-          appear1.timeCheckin = DateTime.Now;
+          appear.timeCheckin = DateTime.Now;
           if (this.picFront.Image != null)
           {
             Bitmap bitmap = TGMTimage.FastClone((Bitmap) this.picFront.Image);
-            string str2 = this.txt_cccd.Text + "\\" + this.txt_cccd.Text + "_front.jpg";
-            bitmap.Save(Program.saveDir + str2, ImageFormat.Jpeg);
+            string frontPath = this.txt_cccd.Text + "\\" + this.txt_cccd.Text + "_front.jpg";
+            bitmap.Save(Program.saveDir + frontPath, ImageFormat.Jpeg);
             bitmap.Dispose();
           }
           if (this.picBack.Image != null)
           {
             Bitmap bitmap = TGMTimage.FastClone((Bitmap) this.picBack.Image);
-            string str3 = this.txt_cccd.Text + "\\" + this.txt_cccd.Text + "_back.jpg";
-            bitmap.Save(Program.saveDir + str3, ImageFormat.Jpeg);
+            string backPath = this.txt_cccd.Text + "\\" + this.txt_cccd.Text + "_back.jpg";
+            bitmap.Save(Program.saveDir + backPath, ImageFormat.Jpeg);
             bitmap.Dispose();
           }
           person.Save();
-          appear1.CCCD = person.CCCD;
-          appear1.CMND = person.CMND;
-          appear1.fullName = person.fullName;
-          appear1.fullName_ascii = person.fullName_ascii;
-          appear1.birthday = person.birthday;
-          appear1.gender = person.gender;
-          appear1.address = person.address;
-          appear1.issueDate = person.issueDate;
-          appear1.count = person.count;
-          appear1.state = person.state;
-          appear1.phone = person.phone;
-          appear1.personGroup = person.personGroup;
-          appear1.personGroup_id = person.personGroup_id;
+          appear.CCCD = person.CCCD;
+          appear.CMND = person.CMND;
+          appear.fullName = person.fullName;
+          appear.fullName_ascii = person.fullName_ascii;
+          appear.birthday = person.birthday;
+          appear.gender = person.gender;
+          appear.address = person.address;
+          appear.issueDate = person.issueDate;
+          appear.count = person.count;
+          appear.state = person.state;
+          appear.phone = person.phone;
+          appear.personGroup = person.personGroup;
+          appear.personGroup_id = person.personGroup_id;
           if (this.picWebcamFace.Image != null)
           {
             Bitmap bitmap = TGMTimage.FastClone((Bitmap) this.picWebcamFace.Image);
-            string str4 = this.txt_cccd.Text + "\\appear\\" + this.txt_cccd.Text + "_" + DateTime.Now.ToString("yyyy-MM-dd.HH-mm-ss") + ".jpg";
-            bitmap.Save(Program.saveDir + str4, ImageFormat.Jpeg);
+            string webcamPath = this.txt_cccd.Text + "\\appear\\" + this.txt_cccd.Text + "_" + DateTime.Now.ToString("yyyy-MM-dd.HH-mm-ss") + ".jpg";
+            bitmap.Save(Program.saveDir + webcamPath, ImageFormat.Jpeg);
             bitmap.Dispose();
-            appear1.imageWebcam = str4;
-            appear1.percent = this.m_percent;
+            appear.imageWebcam = webcamPath;
+            appear.percent = this.m_percent;
           }
-          appear1.note = this.txt_note.Text;
-          appear1.Save();
+          appear.note = this.txt_note.Text;
+          appear.Save();
           ++this.m_totalAppear;
           this.m_lastSaveTime = DateTime.Now;
           ++this.m_count;
-          UC.UCCCCD ucccccd = new UC.UCCCCD();
-          ucccccd.lbl_count.Text = this.m_count.ToString();
-          ucccccd.lbl_time.Text = "Lúc: " + DateTime.Now.ToString("dd/MM/yyyy HH:mm");
-          ucccccd.lbl_cccd.Text = "CCCD: " + this.txt_cccd.Text;
-          ucccccd.lbl_cmnd.Text = "CMND: " + this.txt_cmnd.Text;
-          ucccccd.lbl_name.Text = "Họ tên: " + this.txt_name.Text;
-          ucccccd.lbl_birthday.Text = "Ngày sinh: " + this.txt_DateOfBirth.Text;
-          ucccccd.lbl_gender.Text = "Giới tính: " + (this.rd_male.Checked ? "Nam" : "Nữ");
-          ucccccd.lbl_address.Text = "Địa chỉ: " + this.txt_address.Text;
-          ucccccd.lbl_date.Text = "Ngày cấp: " + this.txt_IssueDate.Text;
+          UC.UCCCCD ucCCCD = new UC.UCCCCD();
+          ucCCCD.lbl_count.Text = this.m_count.ToString();
+          ucCCCD.lbl_time.Text = "Lúc: " + DateTime.Now.ToString("dd/MM/yyyy HH:mm");
+          ucCCCD.lbl_cccd.Text = "CCCD: " + this.txt_cccd.Text;
+          ucCCCD.lbl_cmnd.Text = "CMND: " + this.txt_cmnd.Text;
+          ucCCCD.lbl_name.Text = "Họ tên: " + this.txt_name.Text;
+          ucCCCD.lbl_birthday.Text = "Ngày sinh: " + this.txt_DateOfBirth.Text;
+          ucCCCD.lbl_gender.Text = "Giới tính: " + (this.rd_male.Checked ? "Nam" : "Nữ");
+          ucCCCD.lbl_address.Text = "Địa chỉ: " + this.txt_address.Text;
+          ucCCCD.lbl_date.Text = "Ngày cấp: " + this.txt_IssueDate.Text;
           if (this.picAvatar.Image != null)
-            ucccccd.picFront.Image = (Image) (Bitmap) this.picAvatar.Image.Clone();
-          this.panelResult.Controls.Add((Control) ucccccd);
+            ucCCCD.picFront.Image = (Bitmap) this.picAvatar.Image.Clone();
+          this.panelResult.Controls.Add(ucCCCD);
           FormMain.GetInstance().PrintSuccess("Lưu thành công");
           this.StopWebcamFace();
           this.StopWebcamQR();
@@ -596,14 +596,14 @@ namespace SmartCitizenUI
       {
         if (!this._isRunningWebcamQR.Get())
         {
-          int num = (int) MessageBox.Show("Vui lòng start webcam chụp ảnh trước khi chụp", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
+          MessageBox.Show("Vui lòng start webcam chụp ảnh trước khi chụp", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
           return;
         }
-        Bitmap bitmap = (Bitmap) null;
+        Bitmap bitmap = null;
         lock (this._lockerBitmapQR)
           bitmap = TGMTimage.FastClone(this._bmpQR);
-        this.picFront.Image = (Image) bitmap;
-        this.btn_pictureFront.Icon = (Image) SmartCitizenUI.Properties.Resources.error_32;
+        this.picFront.Image = bitmap;
+        this.btn_pictureFront.Icon = SmartCitizenUI.Properties.Resources.error_32;
         SmartCitizen.Segmented segmented = Program.cardSegmentor.Segment(bitmap);
         if (segmented.polygons.Length == 1)
         {
@@ -611,14 +611,14 @@ namespace SmartCitizenUI
           if (polygon.corners.Length == 4)
           {
             Bitmap image = SmartCitizen.CardSegmentor.WarpRotatedRectangle(segmented.bitmap, polygon.corners);
-            this.picFront.Image = (Image) image;
+            this.picFront.Image = image;
           }
         }
       }
       else
       {
-        this.picFront.Image = (Image) null;
-        this.btn_pictureFront.Icon = (Image) SmartCitizenUI.Properties.Resources.take_picture_32;
+        this.picFront.Image = null;
+        this.btn_pictureFront.Icon = SmartCitizenUI.Properties.Resources.take_picture_32;
       }
     }
 
@@ -628,14 +628,14 @@ namespace SmartCitizenUI
       {
         if (!this._isRunningWebcamQR.Get())
         {
-          int num = (int) MessageBox.Show("Vui lòng start webcam chụp ảnh trước khi chụp", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
+          MessageBox.Show("Vui lòng start webcam chụp ảnh trước khi chụp", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
           return;
         }
-        Bitmap bitmap = (Bitmap) null;
+        Bitmap bitmap = null;
         lock (this._lockerBitmapQR)
           bitmap = TGMTimage.FastClone(this._bmpQR);
-        this.picBack.Image = (Image) bitmap;
-        this.btn_pictureBack.Icon = (Image) SmartCitizenUI.Properties.Resources.error_32;
+        this.picBack.Image = bitmap;
+        this.btn_pictureBack.Icon = SmartCitizenUI.Properties.Resources.error_32;
         SmartCitizen.Segmented segmented = Program.cardSegmentor.Segment(bitmap);
         if (segmented.polygons.Length == 1)
         {
@@ -643,14 +643,14 @@ namespace SmartCitizenUI
           if (polygon.corners.Length == 4)
           {
             Bitmap image = SmartCitizen.CardSegmentor.WarpRotatedRectangle(segmented.bitmap, polygon.corners);
-            this.picBack.Image = (Image) image;
+            this.picBack.Image = image;
           }
         }
       }
       else
       {
-        this.picBack.Image = (Image) null;
-        this.btn_pictureBack.Icon = (Image) SmartCitizenUI.Properties.Resources.take_picture_32;
+        this.picBack.Image = null;
+        this.btn_pictureBack.Icon = SmartCitizenUI.Properties.Resources.take_picture_32;
       }
     }
 
@@ -697,7 +697,7 @@ namespace SmartCitizenUI
           {
             this.btn_startWebcamFace.Enabled = false;
             this.circleVerify.Next();
-            this.picWebcamFace.Image = Image.FromStream((Stream) new MemoryStream(captureEventArgs.FrameData));
+            this.picWebcamFace.Image = Image.FromStream(new MemoryStream(captureEventArgs.FrameData));
           }
           catch (Exception)
           {
@@ -770,7 +770,7 @@ namespace SmartCitizenUI
       this.cb_group.Items.Clear();
       this.m_personGroups.Clear();
       this.m_personGroups.Add(new PersonGroup(-1, "Chọn phân nhóm", false));
-      this.cb_group.Items.Add((object) "Chọn phân nhóm");
+      this.cb_group.Items.Add("Chọn phân nhóm");
       this.cb_group.SelectedIndex = 0;
       DataTable dataTable = PersonGroupMgr.LoadPersonGroup();
       if (dataTable == null || dataTable.Rows.Count == 0)
@@ -781,10 +781,10 @@ namespace SmartCitizenUI
         {
           id = int.Parse(row["id"].ToString()),
           name = row["name"].ToString(),
-          warning = row["warning"] != (object) DBNull.Value && Convert.ToInt32(row["warning"]) == 1
+          warning = row["warning"] != DBNull.Value && Convert.ToInt32(row["warning"]) == 1
         };
         this.m_personGroups.Add(personGroup);
-        this.cb_group.Items.Add((object) personGroup.name);
+        this.cb_group.Items.Add(personGroup.name);
       }
     }
 
@@ -794,7 +794,7 @@ namespace SmartCitizenUI
       FilterInfoCollection videoDevices = new FilterInfoCollection(FilterCategory.VideoInputDevice);
       if (Program.wcFaceIdx < 0 || Program.wcFaceIdx >= videoDevices.Count)
       {
-        int num = (int) MessageBox.Show("Vui lòng chọn đúng webcam nhận diện khuôn mặt", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show("Vui lòng chọn đúng webcam nhận diện khuôn mặt", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
       else
       {
@@ -848,7 +848,7 @@ namespace SmartCitizenUI
       this.BeginInvoke(new Action(() =>
       {
         this.picWebcamFace.Image?.Dispose();
-        this.picWebcamFace.Image = (Image) bitmap;
+        this.picWebcamFace.Image = bitmap;
       }));
     }
 
@@ -862,7 +862,7 @@ namespace SmartCitizenUI
       FilterInfoCollection videoDevices = new FilterInfoCollection(FilterCategory.VideoInputDevice);
       if (Program.wcQRIdx < 0 || Program.wcQRIdx >= videoDevices.Count)
       {
-        int num = (int) MessageBox.Show("Vui lòng chọn đúng webcam QR", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show("Vui lòng chọn đúng webcam QR", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
       else
       {
@@ -878,7 +878,7 @@ namespace SmartCitizenUI
 
     public void StopWebcamQR()
     {
-      this.picWebcamQR.Image = (Image) null;
+      this.picWebcamQR.Image = null;
       this._isRunningWebcamQR.Set(false);
       if (this.m_webcamQR != null)
       {
@@ -909,7 +909,7 @@ namespace SmartCitizenUI
           return;
         }
         this.picWebcamQR.Image?.Dispose();
-        this.picWebcamQR.Image = (Image) frame;
+        this.picWebcamQR.Image = frame;
       }));
       this._isRunningWebcamQR.Set(true);
       if (this._isDetectingQR.Get())
@@ -919,7 +919,7 @@ namespace SmartCitizenUI
       lock (this._lockerBitmapQR)
         qr = TGMTimage.FastClone(eventArgs.Frame);
       this.BeginInvoke(new Action(() => this.circleVerify.Next()));
-      Task.Run((Action) (() => this.ScanQR(qr)));
+      Task.Run(() => this.ScanQR(qr));
     }
 
     private void OpenImage()
@@ -959,7 +959,7 @@ namespace SmartCitizenUI
         }
         catch (Exception ex)
         {
-          int num = (int) MessageBox.Show(ex.Message, "Có lỗi xảy ra");
+          MessageBox.Show(ex.Message, "Có lỗi xảy ra");
         }
         Thread.Sleep(Program.delay);
         this._isDetectingQR.Set(false);
@@ -970,7 +970,7 @@ namespace SmartCitizenUI
     {
       if (this.picAvatar.Image == null)
       {
-        int num = (int) MessageBox.Show("Vui lòng đọc chip CCCD trước khi nhận diện", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show("Vui lòng đọc chip CCCD trước khi nhận diện", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
       else
       {
@@ -984,12 +984,12 @@ namespace SmartCitizenUI
         this.m_percent = verifyResult.percent;
         if (verifyResult.percent >= Program.percent)
         {
-          this.lbl_compare.Text = string.Format("Tỷ lệ {0}% => Giống", (object) verifyResult.percent);
+          this.lbl_compare.Text = string.Format("Tỷ lệ {0}% => Giống", verifyResult.percent);
           this.lbl_compare.ForeColor = Color.Green;
         }
         else
         {
-          this.lbl_compare.Text = string.Format("Tỷ lệ {0}% => Không giống", (object) verifyResult.percent);
+          this.lbl_compare.Text = string.Format("Tỷ lệ {0}% => Không giống", verifyResult.percent);
           this.lbl_compare.ForeColor = Color.Red;
           FormMain.GetInstance().PrintError(verifyResult.error);
         }
@@ -1000,7 +1000,7 @@ namespace SmartCitizenUI
     {
       if (rects == null || rects.Length == 0)
         return;
-      using (Graphics graphics = Graphics.FromImage((System.Drawing.Image) bmp))
+      using (Graphics graphics = Graphics.FromImage(bmp))
       {
         graphics.SmoothingMode = SmoothingMode.AntiAlias;
         graphics.TextRenderingHint = TextRenderingHint.AntiAliasGridFit;
@@ -1015,9 +1015,9 @@ namespace SmartCitizenUI
             Color.Lime
           };
           string s = "";
-          System.Drawing.Brush brush = (System.Drawing.Brush) this.redBrush;
-          int num1 = rect.Width / 20;
-          int num2 = rect.Width / 6;
+          System.Drawing.Brush brush = this.redBrush;
+          int radius = rect.Width / 20;
+          int lineLength = rect.Width / 6;
           int left = rect.Left;
           int top = rect.Top;
           int right = rect.Right;
@@ -1027,40 +1027,40 @@ namespace SmartCitizenUI
           else if (rect.Width < 50)
             thickness = 3;
           List<System.Drawing.Pen> penList = new List<System.Drawing.Pen>();
-          penList.Add(new System.Drawing.Pen(colorArray[0], (float) thickness)
+          penList.Add(new System.Drawing.Pen(colorArray[0], thickness)
           {
             LineJoin = LineJoin.Round
           });
-          penList.Add(new System.Drawing.Pen(colorArray[1], (float) thickness)
+          penList.Add(new System.Drawing.Pen(colorArray[1], thickness)
           {
             LineJoin = LineJoin.Round
           });
-          penList.Add(new System.Drawing.Pen(colorArray[2], (float) thickness)
+          penList.Add(new System.Drawing.Pen(colorArray[2], thickness)
           {
             LineJoin = LineJoin.Round
           });
-          penList.Add(new System.Drawing.Pen(colorArray[3], (float) thickness)
+          penList.Add(new System.Drawing.Pen(colorArray[3], thickness)
           {
             LineJoin = LineJoin.Round
           });
-          graphics.DrawLine(penList[0], left + num1, top, left + num1 + num2, top);
-          graphics.DrawLine(penList[0], left, top + num1, left, top + num1 + num2);
-          graphics.DrawArc(penList[0], left, top, 2 * num1, 2 * num1, 180, 90);
-          graphics.DrawLine(penList[1], right - num1, top, right - num1 - num2, top);
-          graphics.DrawLine(penList[1], right, top + num1, right, top + num1 + num2);
-          graphics.DrawArc(penList[1], right - 2 * num1, top, 2 * num1, 2 * num1, 270, 90);
-          graphics.DrawLine(penList[2], right - num1, bottom, right - num1 - num2, bottom);
-          graphics.DrawLine(penList[2], right, bottom - num1, right, bottom - num1 - num2);
-          graphics.DrawArc(penList[2], right - 2 * num1, bottom - 2 * num1, 2 * num1, 2 * num1, 0, 90);
-          graphics.DrawLine(penList[3], left + num1, bottom, left + num1 + num2, bottom);
-          graphics.DrawLine(penList[3], left, bottom - num1, left, bottom - num1 - num2);
-          graphics.DrawArc(penList[3], left, bottom - 2 * num1, 2 * num1, 2 * num1, 90, 90);
+          graphics.DrawLine(penList[0], left + radius, top, left + radius + lineLength, top);
+          graphics.DrawLine(penList[0], left, top + radius, left, top + radius + lineLength);
+          graphics.DrawArc(penList[0], left, top, 2 * radius, 2 * radius, 180, 90);
+          graphics.DrawLine(penList[1], right - radius, top, right - radius - lineLength, top);
+          graphics.DrawLine(penList[1], right, top + radius, right, top + radius + lineLength);
+          graphics.DrawArc(penList[1], right - 2 * radius, top, 2 * radius, 2 * radius, 270, 90);
+          graphics.DrawLine(penList[2], right - radius, bottom, right - radius - lineLength, bottom);
+          graphics.DrawLine(penList[2], right, bottom - radius, right, bottom - radius - lineLength);
+          graphics.DrawArc(penList[2], right - 2 * radius, bottom - 2 * radius, 2 * radius, 2 * radius, 0, 90);
+          graphics.DrawLine(penList[3], left + radius, bottom, left + radius + lineLength, bottom);
+          graphics.DrawLine(penList[3], left, bottom - radius, left, bottom - radius - lineLength);
+          graphics.DrawArc(penList[3], left, bottom - 2 * radius, 2 * radius, 2 * radius, 90, 90);
           if (s != "")
           {
             SizeF sizeF = graphics.MeasureString(s, this.myFont);
-            RectangleF layoutRectangle = new RectangleF((float) (rect.Left + num1 / 2), (float) rect.Top - sizeF.Height - 2f, sizeF.Width + 6f, sizeF.Height);
+            RectangleF layoutRectangle = new RectangleF(rect.Left + radius / 2, rect.Top - sizeF.Height - 2f, sizeF.Width + 6f, sizeF.Height);
             graphics.FillRectangle(brush, layoutRectangle);
-            graphics.DrawString(s, this.myFont, System.Drawing.Brushes.White, (float) (rect.Left + 3 + num1 / 2), (float) rect.Top - sizeF.Height - 2f);
+            graphics.DrawString(s, this.myFont, System.Drawing.Brushes.White, rect.Left + 3 + radius / 2, rect.Top - sizeF.Height - 2f);
           }
           penList.ForEach(pen => pen.Dispose());
           penList.Clear();
@@ -1070,39 +1070,39 @@ namespace SmartCitizenUI
 
     private void DisplayResult(string text)
     {
-      string[] strArray = text.Split('|');
-      if (strArray.Length < 5)
+      string[] fields = text.Split('|');
+      if (fields.Length < 5)
       {
-        int num = (int) MessageBox.Show(text, "Không đúng định dạng", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show(text, "Không đúng định dạng", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
       else
       {
-        string str1 = strArray[0];
-        string str2 = strArray[1];
-        if (this.txt_cccd.Text != "" && this.txt_cccd.Text != str1)
+        string cccd = fields[0];
+        string cmnd = fields[1];
+        if (this.txt_cccd.Text != "" && this.txt_cccd.Text != cccd)
         {
-          int num = (int) MessageBox.Show("Số CCCD trên QR không khớp với số CCCD từ chip", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+          MessageBox.Show("Số CCCD trên QR không khớp với số CCCD từ chip", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
         else
         {
-          this.txt_cccd.Text = str1;
-          this.txt_cmnd.Text = str2;
-          this.txt_name.Text = strArray[2];
-          DateTime dateTime = DateTime.ParseExact(strArray[3], "ddMMyyyy", (IFormatProvider) CultureInfo.InvariantCulture);
-          this.txt_DateOfBirth.Text = dateTime.ToString(Dates.ddMMyyyy);
-          if (strArray.Length > 6)
+          this.txt_cccd.Text = cccd;
+          this.txt_cmnd.Text = cmnd;
+          this.txt_name.Text = fields[2];
+          DateTime birthday = DateTime.ParseExact(fields[3], Dates.ddMMyyyy, CultureInfo.InvariantCulture);
+          this.txt_DateOfBirth.Text = birthday.ToString(Dates.ddMMyyyy);
+          if (fields.Length > 6)
           {
-            DateTime exact = DateTime.ParseExact(strArray[6], "ddMMyyyy", (IFormatProvider) CultureInfo.InvariantCulture);
-            this.txt_IssueDate.Text = exact.ToString(Dates.ddMMyyyy);
+            DateTime issueDate = DateTime.ParseExact(fields[6], Dates.ddMMyyyy, CultureInfo.InvariantCulture);
+            this.txt_IssueDate.Text = issueDate.ToString(Dates.ddMMyyyy);
           }
-          if (strArray[4] == "Nam")
+          if (fields[4] == "Nam")
             this.rd_male.Checked = true;
           else
             this.rd_female.Checked = true;
-          this.DisplayExistPerson(str1, str2);
-          if (strArray.Length <= 5)
+          this.DisplayExistPerson(cccd, cmnd);
+          if (fields.Length <= 5)
             return;
-          this.txt_address.Text = strArray[5];
+          this.txt_address.Text = fields[5];
         }
       }
     }
@@ -1116,7 +1116,7 @@ namespace SmartCitizenUI
 
     private void InitializeComponent()
     {
-      this.components = (IContainer) new Container();
+      this.components = new Container();
       this.lbReaderStatus = new System.Windows.Forms.Label();
       this.label4 = new System.Windows.Forms.Label();
       this.lbTimeLb = new System.Windows.Forms.Label();
@@ -1251,11 +1251,11 @@ namespace SmartCitizenUI
       this.colorGroupBox1.BorderColor = Color.FromArgb(92, 133, 200);
       this.colorGroupBox1.BorderThickness = 3;
       this.colorGroupBox1.Checked = false;
-      this.colorGroupBox1.Controls.Add((System.Windows.Forms.Control) this.lbCardStatus);
-      this.colorGroupBox1.Controls.Add((System.Windows.Forms.Control) this.lbReaderStatus);
-      this.colorGroupBox1.Controls.Add((System.Windows.Forms.Control) this.label4);
-      this.colorGroupBox1.Controls.Add((System.Windows.Forms.Control) this.lbTime);
-      this.colorGroupBox1.Controls.Add((System.Windows.Forms.Control) this.lbTimeLb);
+      this.colorGroupBox1.Controls.Add(this.lbCardStatus);
+      this.colorGroupBox1.Controls.Add(this.lbReaderStatus);
+      this.colorGroupBox1.Controls.Add(this.label4);
+      this.colorGroupBox1.Controls.Add(this.lbTime);
+      this.colorGroupBox1.Controls.Add(this.lbTimeLb);
       this.colorGroupBox1.Dock = DockStyle.Top;
       this.colorGroupBox1.Font = new Font("Segoe UI", 10f);
       this.colorGroupBox1.ForeColor = Color.FromArgb(21, 66, 139);
@@ -1285,8 +1285,8 @@ namespace SmartCitizenUI
       this.panelResult.Size = new Size(173, 900);
       this.panelResult.TabIndex = 21;
       this.panelResult.WrapContents = false;
-      this.panel1.Controls.Add((System.Windows.Forms.Control) this.groupWebcam);
-      this.panel1.Controls.Add((System.Windows.Forms.Control) this.colorGroupBox3);
+      this.panel1.Controls.Add(this.groupWebcam);
+      this.panel1.Controls.Add(this.colorGroupBox3);
       this.panel1.Dock = DockStyle.Left;
       this.panel1.Location = new Point(0, 41);
       this.panel1.Name = "panel1";
@@ -1296,9 +1296,9 @@ namespace SmartCitizenUI
       this.groupWebcam.BorderColor = Color.FromArgb(92, 133, 200);
       this.groupWebcam.BorderThickness = 3;
       this.groupWebcam.Checked = false;
-      this.groupWebcam.Controls.Add((System.Windows.Forms.Control) this.label6);
-      this.groupWebcam.Controls.Add((System.Windows.Forms.Control) this.panelWebcam);
-      this.groupWebcam.Controls.Add((System.Windows.Forms.Control) this.picWebcamFace);
+      this.groupWebcam.Controls.Add(this.label6);
+      this.groupWebcam.Controls.Add(this.panelWebcam);
+      this.groupWebcam.Controls.Add(this.picWebcamFace);
       this.groupWebcam.Dock = DockStyle.Left;
       this.groupWebcam.Font = new Font("Segoe UI", 10f);
       this.groupWebcam.ForeColor = Color.FromArgb(21, 66, 139);
@@ -1320,10 +1320,10 @@ namespace SmartCitizenUI
       this.label6.TabIndex = 30;
       this.label6.Text = "Webcam nhận diện khuôn mặt";
       this.label6.TextAlign = ContentAlignment.MiddleCenter;
-      this.panelWebcam.Controls.Add((System.Windows.Forms.Control) this.lbl_compare);
-      this.panelWebcam.Controls.Add((System.Windows.Forms.Control) this.btn_stopWebcamFace);
-      this.panelWebcam.Controls.Add((System.Windows.Forms.Control) this.circleVerify);
-      this.panelWebcam.Controls.Add((System.Windows.Forms.Control) this.btn_startWebcamFace);
+      this.panelWebcam.Controls.Add(this.lbl_compare);
+      this.panelWebcam.Controls.Add(this.btn_stopWebcamFace);
+      this.panelWebcam.Controls.Add(this.circleVerify);
+      this.panelWebcam.Controls.Add(this.btn_startWebcamFace);
       this.panelWebcam.Location = new Point(8, 259);
       this.panelWebcam.Name = "panelWebcam";
       this.panelWebcam.Size = new Size(400, 100);
@@ -1343,7 +1343,7 @@ namespace SmartCitizenUI
       this.btn_stopWebcamFace.Enabled = false;
       this.btn_stopWebcamFace.Font = new Font("Segoe UI", 12f, FontStyle.Bold);
       this.btn_stopWebcamFace.ForeColor = Color.White;
-      this.btn_stopWebcamFace.Icon = (Image) null;
+      this.btn_stopWebcamFace.Icon = null;
       this.btn_stopWebcamFace.ImageLocation = new Point(0, 0);
       this.btn_stopWebcamFace.ImageSize = new Size(0, 0);
       this.btn_stopWebcamFace.Inactive1 = Color.ForestGreen;
@@ -1378,7 +1378,7 @@ namespace SmartCitizenUI
       this.btn_startWebcamFace.DialogResult = DialogResult.OK;
       this.btn_startWebcamFace.Font = new Font("Segoe UI", 12f, FontStyle.Bold);
       this.btn_startWebcamFace.ForeColor = Color.White;
-      this.btn_startWebcamFace.Icon = (Image) null;
+      this.btn_startWebcamFace.Icon = null;
       this.btn_startWebcamFace.ImageLocation = new Point(0, 0);
       this.btn_startWebcamFace.ImageSize = new Size(0, 0);
       this.btn_startWebcamFace.Inactive1 = Color.DeepSkyBlue;
@@ -1406,61 +1406,61 @@ namespace SmartCitizenUI
       this.colorGroupBox3.BorderColor = Color.FromArgb(92, 133, 200);
       this.colorGroupBox3.BorderThickness = 3;
       this.colorGroupBox3.Checked = false;
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.btn_openQR);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.cb_status);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label14);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.panel_warning);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label28);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label29);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label30);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.roundedTextBox1);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.btn_save);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.btn_clear);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label27);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.chk_autoClear);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.lbl_remainExpiredDays);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label1);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.txt_note);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.chk_autoSave);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label9);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label3);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.cb_group);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.txt_phone);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.picAvatar);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label8);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label7);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.lbl_age);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.rd_female);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.rd_male);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.txt_Nationality);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label26);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.txt_cccd);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label25);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.txt_partner);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label16);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.txt_MotherName);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.txt_FatherName);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label13);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.txt_hometown);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label12);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.txt_ExpiredDate);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label11);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.txt_Character);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label10);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.txt_Religion);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label17);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.txt_Nation);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label18);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.txt_IssueDate);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label19);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.txt_address);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label20);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.txt_DateOfBirth);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label22);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.txt_name);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label23);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.txt_cmnd);
-      this.colorGroupBox3.Controls.Add((System.Windows.Forms.Control) this.label24);
+      this.colorGroupBox3.Controls.Add(this.btn_openQR);
+      this.colorGroupBox3.Controls.Add(this.cb_status);
+      this.colorGroupBox3.Controls.Add(this.label14);
+      this.colorGroupBox3.Controls.Add(this.panel_warning);
+      this.colorGroupBox3.Controls.Add(this.label28);
+      this.colorGroupBox3.Controls.Add(this.label29);
+      this.colorGroupBox3.Controls.Add(this.label30);
+      this.colorGroupBox3.Controls.Add(this.roundedTextBox1);
+      this.colorGroupBox3.Controls.Add(this.btn_save);
+      this.colorGroupBox3.Controls.Add(this.btn_clear);
+      this.colorGroupBox3.Controls.Add(this.label27);
+      this.colorGroupBox3.Controls.Add(this.chk_autoClear);
+      this.colorGroupBox3.Controls.Add(this.lbl_remainExpiredDays);
+      this.colorGroupBox3.Controls.Add(this.label1);
+      this.colorGroupBox3.Controls.Add(this.txt_note);
+      this.colorGroupBox3.Controls.Add(this.chk_autoSave);
+      this.colorGroupBox3.Controls.Add(this.label9);
+      this.colorGroupBox3.Controls.Add(this.label3);
+      this.colorGroupBox3.Controls.Add(this.cb_group);
+      this.colorGroupBox3.Controls.Add(this.txt_phone);
+      this.colorGroupBox3.Controls.Add(this.picAvatar);
+      this.colorGroupBox3.Controls.Add(this.label8);
+      this.colorGroupBox3.Controls.Add(this.label7);
+      this.colorGroupBox3.Controls.Add(this.lbl_age);
+      this.colorGroupBox3.Controls.Add(this.rd_female);
+      this.colorGroupBox3.Controls.Add(this.rd_male);
+      this.colorGroupBox3.Controls.Add(this.txt_Nationality);
+      this.colorGroupBox3.Controls.Add(this.label26);
+      this.colorGroupBox3.Controls.Add(this.txt_cccd);
+      this.colorGroupBox3.Controls.Add(this.label25);
+      this.colorGroupBox3.Controls.Add(this.txt_partner);
+      this.colorGroupBox3.Controls.Add(this.label16);
+      this.colorGroupBox3.Controls.Add(this.txt_MotherName);
+      this.colorGroupBox3.Controls.Add(this.txt_FatherName);
+      this.colorGroupBox3.Controls.Add(this.label13);
+      this.colorGroupBox3.Controls.Add(this.txt_hometown);
+      this.colorGroupBox3.Controls.Add(this.label12);
+      this.colorGroupBox3.Controls.Add(this.txt_ExpiredDate);
+      this.colorGroupBox3.Controls.Add(this.label11);
+      this.colorGroupBox3.Controls.Add(this.txt_Character);
+      this.colorGroupBox3.Controls.Add(this.label10);
+      this.colorGroupBox3.Controls.Add(this.txt_Religion);
+      this.colorGroupBox3.Controls.Add(this.label17);
+      this.colorGroupBox3.Controls.Add(this.txt_Nation);
+      this.colorGroupBox3.Controls.Add(this.label18);
+      this.colorGroupBox3.Controls.Add(this.txt_IssueDate);
+      this.colorGroupBox3.Controls.Add(this.label19);
+      this.colorGroupBox3.Controls.Add(this.txt_address);
+      this.colorGroupBox3.Controls.Add(this.label20);
+      this.colorGroupBox3.Controls.Add(this.txt_DateOfBirth);
+      this.colorGroupBox3.Controls.Add(this.label22);
+      this.colorGroupBox3.Controls.Add(this.txt_name);
+      this.colorGroupBox3.Controls.Add(this.label23);
+      this.colorGroupBox3.Controls.Add(this.txt_cmnd);
+      this.colorGroupBox3.Controls.Add(this.label24);
       this.colorGroupBox3.Dock = DockStyle.Left;
       this.colorGroupBox3.Font = new Font("Segoe UI", 10f);
       this.colorGroupBox3.ForeColor = Color.FromArgb(21, 66, 139);
@@ -1478,8 +1478,8 @@ namespace SmartCitizenUI
       this.cb_status.FormattingEnabled = true;
       this.cb_status.Items.AddRange(new object[2]
       {
-        (object) "Đang làm",
-        (object) "Nghỉ việc"
+        "Đang làm",
+        "Nghỉ việc"
       });
       this.cb_status.Location = new Point(415, 453);
       this.cb_status.Name = "cb_status";
@@ -1493,8 +1493,8 @@ namespace SmartCitizenUI
       this.label14.Size = new Size(80, 20);
       this.label14.TabIndex = 258;
       this.label14.Text = "Trạng thái";
-      this.panel_warning.Controls.Add((System.Windows.Forms.Control) this.lbl_personGroup);
-      this.panel_warning.Controls.Add((System.Windows.Forms.Control) this.iconWarning);
+      this.panel_warning.Controls.Add(this.lbl_personGroup);
+      this.panel_warning.Controls.Add(this.iconWarning);
       this.panel_warning.Location = new Point(25, 683);
       this.panel_warning.Name = "panel_warning";
       this.panel_warning.Size = new Size(581, 40);
@@ -1508,7 +1508,7 @@ namespace SmartCitizenUI
       this.lbl_personGroup.Size = new Size(161, 20);
       this.lbl_personGroup.TabIndex = 61;
       this.lbl_personGroup.Text = "Người này thuộc nhóm";
-      this.iconWarning.Image = (Image) SmartCitizenUI.Properties.Resources.warning_32;
+      this.iconWarning.Image = SmartCitizenUI.Properties.Resources.warning_32;
       this.iconWarning.Location = new Point(3, 4);
       this.iconWarning.Name = "iconWarning";
       this.iconWarning.Size = new Size(32, 32);
@@ -1560,7 +1560,7 @@ namespace SmartCitizenUI
       this.btn_save.DialogResult = DialogResult.OK;
       this.btn_save.Font = new Font("Segoe UI", 12f, FontStyle.Bold);
       this.btn_save.ForeColor = Color.White;
-      this.btn_save.Icon = (Image) SmartCitizenUI.Properties.Resources.save_32;
+      this.btn_save.Icon = SmartCitizenUI.Properties.Resources.save_32;
       this.btn_save.ImageLocation = new Point(0, 0);
       this.btn_save.ImageSize = new Size(24, 24);
       this.btn_save.Inactive1 = Color.DeepSkyBlue;
@@ -1581,7 +1581,7 @@ namespace SmartCitizenUI
       this.btn_clear.DialogResult = DialogResult.OK;
       this.btn_clear.Font = new Font("Segoe UI", 12f, FontStyle.Bold);
       this.btn_clear.ForeColor = Color.White;
-      this.btn_clear.Icon = (Image) null;
+      this.btn_clear.Icon = null;
       this.btn_clear.ImageLocation = new Point(0, 0);
       this.btn_clear.ImageSize = new Size(0, 0);
       this.btn_clear.Inactive1 = Color.FromArgb(Byte.MaxValue, 192, 192);
@@ -2096,16 +2096,16 @@ namespace SmartCitizenUI
       this.colorGroupBox2.BorderColor = Color.FromArgb(92, 133, 200);
       this.colorGroupBox2.BorderThickness = 3;
       this.colorGroupBox2.Checked = false;
-      this.colorGroupBox2.Controls.Add((System.Windows.Forms.Control) this.btn_pictureFront);
-      this.colorGroupBox2.Controls.Add((System.Windows.Forms.Control) this.btn_pictureBack);
-      this.colorGroupBox2.Controls.Add((System.Windows.Forms.Control) this.label21);
-      this.colorGroupBox2.Controls.Add((System.Windows.Forms.Control) this.picBack);
-      this.colorGroupBox2.Controls.Add((System.Windows.Forms.Control) this.label5);
-      this.colorGroupBox2.Controls.Add((System.Windows.Forms.Control) this.picFront);
-      this.colorGroupBox2.Controls.Add((System.Windows.Forms.Control) this.btn_stopWebcamQR);
-      this.colorGroupBox2.Controls.Add((System.Windows.Forms.Control) this.btn_startWebcamQR);
-      this.colorGroupBox2.Controls.Add((System.Windows.Forms.Control) this.picWebcamQR);
-      this.colorGroupBox2.Controls.Add((System.Windows.Forms.Control) this.label2);
+      this.colorGroupBox2.Controls.Add(this.btn_pictureFront);
+      this.colorGroupBox2.Controls.Add(this.btn_pictureBack);
+      this.colorGroupBox2.Controls.Add(this.label21);
+      this.colorGroupBox2.Controls.Add(this.picBack);
+      this.colorGroupBox2.Controls.Add(this.label5);
+      this.colorGroupBox2.Controls.Add(this.picFront);
+      this.colorGroupBox2.Controls.Add(this.btn_stopWebcamQR);
+      this.colorGroupBox2.Controls.Add(this.btn_startWebcamQR);
+      this.colorGroupBox2.Controls.Add(this.picWebcamQR);
+      this.colorGroupBox2.Controls.Add(this.label2);
       this.colorGroupBox2.Dock = DockStyle.Left;
       this.colorGroupBox2.Font = new Font("Segoe UI", 10f);
       this.colorGroupBox2.ForeColor = Color.FromArgb(21, 66, 139);
@@ -2125,7 +2125,7 @@ namespace SmartCitizenUI
       this.btn_pictureFront.DialogResult = DialogResult.OK;
       this.btn_pictureFront.Font = new Font("Segoe UI", 12f, FontStyle.Bold);
       this.btn_pictureFront.ForeColor = Color.White;
-      this.btn_pictureFront.Icon = (Image) SmartCitizenUI.Properties.Resources.take_picture_32;
+      this.btn_pictureFront.Icon = SmartCitizenUI.Properties.Resources.take_picture_32;
       this.btn_pictureFront.ImageLocation = new Point(0, 0);
       this.btn_pictureFront.ImageSize = new Size(28, 28);
       this.btn_pictureFront.Inactive1 = Color.DeepSkyBlue;
@@ -2145,7 +2145,7 @@ namespace SmartCitizenUI
       this.btn_pictureBack.DialogResult = DialogResult.OK;
       this.btn_pictureBack.Font = new Font("Segoe UI", 12f, FontStyle.Bold);
       this.btn_pictureBack.ForeColor = Color.White;
-      this.btn_pictureBack.Icon = (Image) SmartCitizenUI.Properties.Resources.take_picture_32;
+      this.btn_pictureBack.Icon = SmartCitizenUI.Properties.Resources.take_picture_32;
       this.btn_pictureBack.ImageLocation = new Point(0, 0);
       this.btn_pictureBack.ImageSize = new Size(28, 28);
       this.btn_pictureBack.Inactive1 = Color.DeepSkyBlue;
@@ -2198,7 +2198,7 @@ namespace SmartCitizenUI
       this.btn_stopWebcamQR.Enabled = false;
       this.btn_stopWebcamQR.Font = new Font("Segoe UI", 12f, FontStyle.Bold);
       this.btn_stopWebcamQR.ForeColor = Color.White;
-      this.btn_stopWebcamQR.Icon = (Image) null;
+      this.btn_stopWebcamQR.Icon = null;
       this.btn_stopWebcamQR.ImageLocation = new Point(0, 0);
       this.btn_stopWebcamQR.ImageSize = new Size(0, 0);
       this.btn_stopWebcamQR.Inactive1 = Color.FromArgb(byte.MaxValue, 192, 192);
@@ -2220,7 +2220,7 @@ namespace SmartCitizenUI
       this.btn_startWebcamQR.DialogResult = DialogResult.OK;
       this.btn_startWebcamQR.Font = new Font("Segoe UI", 12f, FontStyle.Bold);
       this.btn_startWebcamQR.ForeColor = Color.White;
-      this.btn_startWebcamQR.Icon = (Image) null;
+      this.btn_startWebcamQR.Icon = null;
       this.btn_startWebcamQR.ImageLocation = new Point(0, 0);
       this.btn_startWebcamQR.ImageSize = new Size(0, 0);
       this.btn_startWebcamQR.Inactive1 = Color.DeepSkyBlue;
@@ -2258,7 +2258,7 @@ namespace SmartCitizenUI
       this.btn_openQR.DialogResult = DialogResult.OK;
       this.btn_openQR.Font = new Font("Segoe UI", 12f, FontStyle.Bold);
       this.btn_openQR.ForeColor = Color.White;
-      this.btn_openQR.Icon = (Image) SmartCitizenUI.Properties.Resources.Open_file_icon_32;
+      this.btn_openQR.Icon = SmartCitizenUI.Properties.Resources.Open_file_icon_32;
       this.btn_openQR.ImageLocation = new Point(0, 0);
       this.btn_openQR.ImageSize = new Size(22, 22);
       this.btn_openQR.Inactive1 = Color.DeepSkyBlue;
@@ -2276,10 +2276,10 @@ namespace SmartCitizenUI
       this.AutoScaleDimensions = new SizeF(7f, 15f);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.ClientSize = new Size(1648, 941);
-      this.Controls.Add((System.Windows.Forms.Control) this.panelResult);
-      this.Controls.Add((System.Windows.Forms.Control) this.colorGroupBox2);
-      this.Controls.Add((System.Windows.Forms.Control) this.panel1);
-      this.Controls.Add((System.Windows.Forms.Control) this.colorGroupBox1);
+      this.Controls.Add(this.panelResult);
+      this.Controls.Add(this.colorGroupBox2);
+      this.Controls.Add(this.panel1);
+      this.Controls.Add(this.colorGroupBox1);
       this.FormBorderStyle = FormBorderStyle.FixedDialog;
       this.KeyPreview = true;
       this.Margin = new Padding(3, 2, 3, 2);

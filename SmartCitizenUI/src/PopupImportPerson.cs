@@ -48,11 +48,11 @@ namespace SmartCitizenUI
         {
             // This must be the exact Tuple type built in btn_import_Click. Otherwise the `as` cast
             // yields null and nothing is imported.
-            var t1 = e.Argument as Tuple<OfficeOpenXml.ExcelWorksheet, int>;
-            if (t1 == null) return;
+            var args = e.Argument as Tuple<OfficeOpenXml.ExcelWorksheet, int>;
+            if (args == null) return;
 
-            var ws = t1.Item1;
-            var index = t1.Item2;
+            var ws = args.Item1;
+            var index = args.Item2;
 
             if (ws == null) return;
 
@@ -210,9 +210,9 @@ namespace SmartCitizenUI
                 MessageBox.Show(e.Error.Message, "Lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            var t1 = e.Result as Tuple<int, int>;
-            var countNew = t1.Item1;
-            var countUpdate = t1.Item2;
+            var counts = e.Result as Tuple<int, int>;
+            var countNew = counts.Item1;
+            var countUpdate = counts.Item2;
 
             if (countNew == 0 && countUpdate == 0)
             {

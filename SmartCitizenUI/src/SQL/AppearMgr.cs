@@ -290,7 +290,7 @@ namespace SmartCitizenUI.SQL
             }
 
             // Any value other than "asc" writes rows in reverse query order.
-            if (sort == "asc")
+            if (sort == Sorts.asc)
             {
                 for (int index = 0; index < appears.Count; index++)
                 {
