@@ -7,7 +7,7 @@ set -euo pipefail
 root=$(cd "$(dirname "$0")" && pwd)
 case "${1:-}" in
   SmartCitizenUI) project=SmartCitizenUI ;;
-  EmployeeID) project=002_EmployeeID ;;
+  EmployeeID) project=EmployeeID ;;
   *) echo "usage: $0 SmartCitizenUI|EmployeeID" >&2; exit 2 ;;
 esac
 bin="$root/$project/bin/Debug/net48"
