@@ -690,9 +690,9 @@ namespace EmployeeID
             this.Name = "FormKiosk";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Xác thực Căn Cước";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormReader_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormKiosk_FormClosing);
             this.Load += new System.EventHandler(this.FormKiosk_Load);
-            this.Shown += new System.EventHandler(this.FormReader_Shown);
+            this.Shown += new System.EventHandler(this.FormKiosk_Shown);
             this.colorGroupBox1.ResumeLayout(false);
             this.colorGroupBox1.PerformLayout();
             this.colorGroupBox3.ResumeLayout(false);

@@ -54,7 +54,7 @@ namespace EmployeeID
             ClearControl();
         }
 
-        private void FormReader_Shown(object sender, EventArgs e)
+        private void FormKiosk_Shown(object sender, EventArgs e)
         {
            
             // The trial count is read once, when the form is shown, and is then kept up to date by
@@ -67,7 +67,7 @@ namespace EmployeeID
             InitReader();
         }
 
-        private void FormReader_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormKiosk_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Monitoring and face capture are stopped on close so the device is released.
             _reader.StopMonitor();

@@ -351,7 +351,7 @@ namespace EmployeeID
                 txt_partner.Text = _reader.CardData.Dg13File.PartnerName;
                 // The card gives the expiry as ddMMyyyy. On success the text box is rewritten in
                 // the Dates.yyyyMMdd format, and Save parses it back in that format.
-                if (txt_ExpiredDate.Text != "" && DateTime.TryParseExact(txt_ExpiredDate.Text, "ddMMyyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dt))
+                if (txt_ExpiredDate.Text != "" && DateTime.TryParseExact(txt_ExpiredDate.Text, Dates.ddMMyyyy, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dt))
                 {
                     txt_ExpiredDate.Text = dt.ToString(Dates.yyyyMMdd);
                     // TimeSpan.Days truncates toward zero, and dt is midnight at the start of the
@@ -460,23 +460,23 @@ namespace EmployeeID
             person.CMND = txt_cmnd.Text;
             person.fullName = txt_name.Text;
             person.fullName_ascii = TGMTutil.RemoveVNaccent(txt_name.Text);
-            if (txt_DateOfBirth.Text != "" && DateTime.TryParseExact(txt_DateOfBirth.Text, Dates.ddMMyyyy, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dateTime))
+            if (txt_DateOfBirth.Text != "" && DateTime.TryParseExact(txt_DateOfBirth.Text, Dates.ddMMyyyy, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime birthday))
             {
-                person.birthday = dateTime;
+                person.birthday = birthday;
             } 
             person.gender = rd_male.Checked?"Nam": "Nữ";
             person.address = txt_address.Text;
-            if (txt_IssueDate.Text != "" && DateTime.TryParseExact(txt_IssueDate.Text, Dates.ddMMyyyy, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dateTime2))
+            if (txt_IssueDate.Text != "" && DateTime.TryParseExact(txt_IssueDate.Text, Dates.ddMMyyyy, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime issueDate))
             {
-                person.issueDate = dateTime2;
+                person.issueDate = issueDate;
             }
             person.nation = txt_Nation.Text;
             person.nationality = txt_Nationality.Text;
             person.religion = txt_Religion.Text;
             person.character = txt_Character.Text;
-            if (txt_ExpiredDate.Text != "" && DateTime.TryParseExact(txt_ExpiredDate.Text, Dates.yyyyMMdd, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dateTime3))
+            if (txt_ExpiredDate.Text != "" && DateTime.TryParseExact(txt_ExpiredDate.Text, Dates.yyyyMMdd, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime expiredDate))
             {
-                person.expiredDate = dateTime3;
+                person.expiredDate = expiredDate;
             }
             person.hometown = txt_hometown.Text;
             person.fatherName = txt_FatherName.Text;
@@ -515,13 +515,13 @@ namespace EmployeeID
             appear.personGroup_id = person.personGroup_id;
             if (picWebcamFace.Image != null)
             {
-                Bitmap _bmp = TGMTimage.FastClone((Bitmap)picWebcamFace.Image);
+                Bitmap webcamBitmap = TGMTimage.FastClone((Bitmap)picWebcamFace.Image);
                 // This path is relative to Program.imageDir. The relative form is what gets stored
                 // in the appear record, while the full path is used only to write the file. The
                 // timestamp has one-second resolution.
                 var file = txt_cccd.Text + "\\appear\\" + txt_cccd.Text + "_" + DateTime.Now.ToString("yyyy-MM-dd.HH-mm-ss") + ".jpg";
-                _bmp.Save(Program.imageDir + file, System.Drawing.Imaging.ImageFormat.Jpeg);
-                _bmp.Dispose();
+                webcamBitmap.Save(Program.imageDir + file, System.Drawing.Imaging.ImageFormat.Jpeg);
+                webcamBitmap.Dispose();
                 appear.imageWebcam = file;
                 // The match percent is stored only when a webcam image exists. m_percent is reset
                 // to 0 by ClearControl and set by CompareFace.
@@ -814,32 +814,32 @@ namespace EmployeeID
             }
             // Two copies are taken because the frame belongs to the capture device. One copy is
             // drawn on for display, and the other stays clean for comparison in CompareFace.
-            Bitmap _bmp = TGMTimage.FastClone((Bitmap)eventArgs.Frame);
+            Bitmap bitmap = TGMTimage.FastClone(eventArgs.Frame);
             lock (_bitmapLock)
             {
                 _bmpFace?.Dispose();
-                _bmpFace = TGMTimage.FastClone((Bitmap)eventArgs.Frame);
+                _bmpFace = TGMTimage.FastClone(eventArgs.Frame);
             }
-            List<Facial> lst_facials = Program.faceDetector.Detect(_bmp);
-            List<Rectangle> lst = new List<Rectangle>();
-            Size imageSize = new Size(_bmp.Width, _bmp.Height);
-            for (int i = 0; i < lst_facials.Count; i++)
+            List<Facial> facials = Program.faceDetector.Detect(bitmap);
+            List<Rectangle> fancyRects = new List<Rectangle>();
+            Size imageSize = new Size(bitmap.Width, bitmap.Height);
+            for (int i = 0; i < facials.Count; i++)
             {
-                Facial fa = lst_facials[i];
+                Facial facial = facials[i];
 
-                if (fa.rect.Width > 0 && fa.rect.Height > 0)
+                if (facial.rect.Width > 0 && facial.rect.Height > 0)
                 {
                     // Each detected face box is grown by 1.5 within the image bounds before
                     // drawing. Empty boxes from the detector are skipped.
-                    lst.Add(TGMTtransform.Expand(imageSize, fa.rect, 1.5f));
+                    fancyRects.Add(TGMTtransform.Expand(imageSize, facial.rect, 1.5f));
                 }
             }
-            DrawFancyRectangles(_bmp, lst.ToArray(), 4);
+            DrawFancyRectangles(bitmap, fancyRects.ToArray(), 4);
             // The picture is changed on the UI thread; the frame it replaces is released.
             BeginInvoke(new Action(() =>
             {
                 picWebcamFace.Image?.Dispose();
-                picWebcamFace.Image = _bmp;
+                picWebcamFace.Image = bitmap;
             }));
         }
         #endregion
@@ -893,7 +893,7 @@ namespace EmployeeID
             {
                 return;
             }
-            picWebcamQR.Image = TGMTimage.FastClone((Bitmap)eventArgs.Frame);
+            picWebcamQR.Image = TGMTimage.FastClone(eventArgs.Frame);
             // Only one scan runs at a time. Frames that arrive while a scan is busy are shown but
             // not scanned.
             if (_isDetectingQR.Get())
@@ -906,7 +906,7 @@ namespace EmployeeID
             Bitmap bmp;
             lock (_bitmapLock)
             {
-                bmp = TGMTimage.FastClone((Bitmap)eventArgs.Frame);
+                bmp = TGMTimage.FastClone(eventArgs.Frame);
             }
             circle1.Next();
             Task.Run(() => ScanQR(bmp));
@@ -930,12 +930,12 @@ namespace EmployeeID
             {
                 return;
             }
-            Bitmap _camfaceBmp;
+            Bitmap bmpFace;
             lock (_bitmapLock)
             {
-                _camfaceBmp = TGMTimage.FastClone(_bmpFace);
+                bmpFace = TGMTimage.FastClone(_bmpFace);
             }
-            VerifyResult result = Program.faceCompare.Verify((Bitmap)picAvatar.Image, _camfaceBmp);
+            VerifyResult result = Program.faceCompare.Verify((Bitmap)picAvatar.Image, bmpFace);
             lbl_compare.Visible = true;
             m_percent = result.percent;
             // 70 percent or more counts as a match. Lower scores are shown in red and report the
@@ -967,16 +967,16 @@ namespace EmployeeID
                 for (int i = 0; i < rects.Length; i++)
                 {
                     Rectangle r = rects[i];
-                    var colorStr = Color.Lime;
-                    var colors = new Color[] { colorStr, colorStr, colorStr, colorStr };
+                    var color = Color.Lime;
+                    var colors = new Color[] { color, color, color, color };
                     string txt = "";
                     var brush = redBrush;
 
 
                     // Corner size scales with the box width. For a box 120 pixels wide, the arc
                     // radius is 6 and each straight stroke is 20 pixels long.
-                    int dstWidth = r.Width / 20;
-                    int lineWidth = r.Width / 6;
+                    int radius = r.Width / 20;
+                    int lineLength = r.Width / 6;
                     int left = r.Left;
                     int top = r.Top;
                     int right = r.Right;
@@ -1000,34 +1000,34 @@ namespace EmployeeID
                     pens.Add(new Pen(colors[2], thickness) { LineJoin = LineJoin.Round });
                     pens.Add(new Pen(colors[3], thickness) { LineJoin = LineJoin.Round });
                     // top left
-                    graphics.DrawLine(pens[0], left + dstWidth, top, left + dstWidth + lineWidth, top);
-                    graphics.DrawLine(pens[0], left, top + dstWidth, left, top + dstWidth + lineWidth);
-                    graphics.DrawArc(pens[0], left, top, 2 * dstWidth, 2 * dstWidth, 180, 90);
+                    graphics.DrawLine(pens[0], left + radius, top, left + radius + lineLength, top);
+                    graphics.DrawLine(pens[0], left, top + radius, left, top + radius + lineLength);
+                    graphics.DrawArc(pens[0], left, top, 2 * radius, 2 * radius, 180, 90);
 
                     // top right
-                    graphics.DrawLine(pens[1], right - dstWidth, top, right - dstWidth - lineWidth, top);
-                    graphics.DrawLine(pens[1], right, top + dstWidth, right, top + dstWidth + lineWidth);
-                    graphics.DrawArc(pens[1], right - 2 * dstWidth, top, 2 * dstWidth, 2 * dstWidth, 270, 90);
+                    graphics.DrawLine(pens[1], right - radius, top, right - radius - lineLength, top);
+                    graphics.DrawLine(pens[1], right, top + radius, right, top + radius + lineLength);
+                    graphics.DrawArc(pens[1], right - 2 * radius, top, 2 * radius, 2 * radius, 270, 90);
 
                     // bottom right
-                    graphics.DrawLine(pens[2], right - dstWidth, bottom, right - dstWidth - lineWidth, bottom);
-                    graphics.DrawLine(pens[2], right, bottom - dstWidth, right, bottom - dstWidth - lineWidth);
-                    graphics.DrawArc(pens[2], right - 2 * dstWidth, bottom - 2 * dstWidth, 2 * dstWidth, 2 * dstWidth, 0, 90);
+                    graphics.DrawLine(pens[2], right - radius, bottom, right - radius - lineLength, bottom);
+                    graphics.DrawLine(pens[2], right, bottom - radius, right, bottom - radius - lineLength);
+                    graphics.DrawArc(pens[2], right - 2 * radius, bottom - 2 * radius, 2 * radius, 2 * radius, 0, 90);
 
                     // bottom left
-                    graphics.DrawLine(pens[3], left + dstWidth, bottom, left + dstWidth + lineWidth, bottom);
-                    graphics.DrawLine(pens[3], left, bottom - dstWidth, left, bottom - dstWidth - lineWidth);
-                    graphics.DrawArc(pens[3], left, bottom - 2 * dstWidth, 2 * dstWidth, 2 * dstWidth, 90, 90);
+                    graphics.DrawLine(pens[3], left + radius, bottom, left + radius + lineLength, bottom);
+                    graphics.DrawLine(pens[3], left, bottom - radius, left, bottom - radius - lineLength);
+                    graphics.DrawArc(pens[3], left, bottom - 2 * radius, 2 * radius, 2 * radius, 90, 90);
                     // txt is always empty here, so the label box is never drawn.
                     if (txt != "")
                     {
 
 
                         SizeF sz = graphics.MeasureString(txt, myFont);
-                        RectangleF r2 = new RectangleF(r.Left + dstWidth / 2, r.Top - sz.Height - 2, sz.Width + 6, sz.Height);
+                        RectangleF r2 = new RectangleF(r.Left + radius / 2, r.Top - sz.Height - 2, sz.Width + 6, sz.Height);
 
                         graphics.FillRectangle(brush, r2);
-                        graphics.DrawString(txt, myFont, Brushes.White, r.Left + 3 + dstWidth / 2, r.Top - sz.Height - 2);
+                        graphics.DrawString(txt, myFont, Brushes.White, r.Left + 3 + radius / 2, r.Top - sz.Height - 2);
 
                     }
                     pens.ForEach(pen => pen.Dispose());

@@ -51,8 +51,6 @@ namespace EmployeeID.SQL
             {
                 return;
             }
-
-            int total = ds.Tables[0].Rows.Count;
         }
         /// <summary>
         /// Returns 0 when the query fails or the row is missing; int.Parse throws if the stored

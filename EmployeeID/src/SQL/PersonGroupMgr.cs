@@ -27,9 +27,7 @@ namespace EmployeeID.SQL
                 return null;
             }
 
-            var dt = ds.Tables[0];
-
-            return dt;
+            return ds.Tables[0];
         }
         /// <summary>
         /// Returns only id and name; warning is left false whatever is stored.

@@ -32,7 +32,6 @@ namespace EmployeeID.SQL
 
         public void AddPerson()
         {
-            int a = m_personIdx;
         }
 
         private void UpdatePerson(string personID)
@@ -48,8 +47,6 @@ namespace EmployeeID.SQL
             {
                 return;
             }
-
-            int total = ds.Tables[0].Rows.Count;
         }
         public int GetPersonIdx()
         {
